@@ -6,11 +6,31 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Globalization;
+using System.Collections.Generic;
+using System.Threading;
+using IT9000InterfaceDll;
 
 namespace IT6800A
 {
 	public partial class IT6800AForm : Form
 	{
+		private int FiHardwareAddr;
+		private CMeasureData FcMeasureData;
+		private CMaxMinValue FcMaxMinValue;
+		private CSetParamter FSetParamter;
+		private Dictionary<string, string> FlanguageList;
+		// Set while the code itself moves a knob or switch, so that their events write nothing
+		// back to the instrument.
+		private bool FbFirstRun;
+		// Set by a knob's key press, so that its next position change is sent once.
+		private bool FbKeyChangePosition;
+		private string FsDecimalPoint;
+		private char FsCSV;
+		private Thread FScanThread;
+		private Thread FProgramThread;
+		private Thread FGONGThread;
+		private Thread FMeasureDataThread;
+
 		private void LoadXMLToParamter(string sFileName)
 		{
 			if (!File.Exists(sFileName))
@@ -411,6 +431,31 @@ namespace IT6800A
 		}
 
 		/// <summary>
+		/// Returns the Key/Value table of sLanguage from the language file, or null where the file
+		/// lacks that language.
+		/// </summary>
+		private Dictionary<string, string> ReadUILanguage(string sFileName, string sLanguage)
+		{
+			XmlDocument xmlDocument = new XmlDocument();
+			xmlDocument.XmlResolver = null;
+			xmlDocument.Load(sFileName);
+			foreach (XmlElement xmlLanguage in xmlDocument.DocumentElement.SelectNodes("Language"))
+			{
+				if (xmlLanguage.GetAttribute("Name") != sLanguage)
+				{
+					continue;
+				}
+				Dictionary<string, string> languageList = new Dictionary<string, string>();
+				foreach (XmlElement xmlItem in xmlLanguage.SelectNodes("Item"))
+				{
+					languageList[xmlItem.GetAttribute("Key")] = xmlItem.GetAttribute("Value");
+				}
+				return languageList;
+			}
+			return null;
+		}
+
+		/// <summary>
 		/// Captions are replaced only when ReadUILanguage returns a table; null leaves every text
 		/// as it was. Unit suffixes such as "(V/A)" and "(S)" are appended untranslated.
 		/// </summary>
@@ -552,6 +597,18 @@ namespace IT6800A
 			string text = stringBuilder.ToString();
 			// Only the first character of the returned string is kept as the CSV delimiter.
 			this.FsCSV = text[0];
+		}
+
+		/// <summary>
+		/// Takes the place of kernel32's GetLocaleInfo, which Mono on Linux lacks. The constructor
+		/// asks only for the list separator (LCType 12), so that is what it appends, from the
+		/// current culture, returning its length.
+		/// </summary>
+		private static int GetLocaleInfo(int Locale, int LCType, StringBuilder lpLCData, int cchData)
+		{
+			string sListSeparator = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
+			lpLCData.Append(sListSeparator);
+			return sListSeparator.Length;
 		}
 
 		/// <summary>

@@ -1776,5 +1776,143 @@ namespace IT6800A
 			this.ResumeLayout(false);
 
 		}
+
+		private System.ComponentModel.IContainer components;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private DevComponents.DotNetBar.SuperTabControl superTabControl1;
+		private DevComponents.DotNetBar.Bar barToolBar;
+		private DevComponents.DotNetBar.ButtonItem btnOnLine;
+		private DevComponents.DotNetBar.ButtonItem btnOffLine;
+		private DevComponents.DotNetBar.LabelItem labelItem1;
+		private DevComponents.DotNetBar.LabelItem labelItem3;
+		private DevComponents.DotNetBar.ButtonItem btnClearProtect;
+		private DevComponents.DotNetBar.ButtonItem btnLoadParamter;
+		private DevComponents.DotNetBar.ButtonItem btnSaveParamter;
+		private DevComponents.DotNetBar.ButtonItem buttonItem1;
+		private System.Windows.Forms.Panel panelFastSet;
+		private DevComponents.DotNetBar.SuperTabControl SuperTabControl;
+		private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel4;
+		private System.Windows.Forms.Panel panel17;
+		private System.Windows.Forms.DataGridView grdGONG;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colGoNGStep;
+		private System.Windows.Forms.DataGridViewComboBoxColumn colGoNGMode;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colGoNGSet;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colGoNGMeasure;
+		private System.Windows.Forms.DataGridViewComboBoxColumn colType;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colGoNGMax;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colGoNGMin;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colGoNGDelay;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colGoNGPass;
+		private System.Windows.Forms.Panel panel16;
+		private System.Windows.Forms.Button btnGoNGExport;
+		private System.Windows.Forms.Button btnGoNGImport;
+		private System.Windows.Forms.Button btnGONGInsert;
+		private System.Windows.Forms.Button btnGONGDelete;
+		private System.Windows.Forms.Button btnGONGAdd;
+		private DevComponents.DotNetBar.ButtonX btnGONGRun;
+		private DevComponents.DotNetBar.SuperTabItem tabGONG;
+		private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel2;
+		private System.Windows.Forms.Panel panel15;
+		private System.Windows.Forms.DataGridView grdProgram;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colStep;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colProgramSetVValue;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colProgramSetAValue;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colDelayValue;
+		private System.Windows.Forms.Panel panel14;
+		private System.Windows.Forms.Button btnProgramExport;
+		private System.Windows.Forms.Button btnProgramImport;
+		private DevComponents.DotNetBar.ButtonX btnProgramRun;
+		private System.Windows.Forms.CheckBox ckxRunSequencefromPC;
+		private System.Windows.Forms.Button btnProgramDownLoad;
+		private System.Windows.Forms.Button btnProgramInsert;
+		private System.Windows.Forms.Button btnProgramDelete;
+		private System.Windows.Forms.Button btnProgramAdd;
+		private System.Windows.Forms.GroupBox grpRunTimes;
+		private System.Windows.Forms.Label lblProgramRunCount;
+		private AxisDigitalLibrary.AxiIntegerOutputX edtRunTimes;
+		private System.Windows.Forms.RadioButton rdbRunTimesCustom;
+		private System.Windows.Forms.RadioButton rdbRunTimesRepeat;
+		private System.Windows.Forms.RadioButton rdbRunTimesOnce;
+		private DevComponents.DotNetBar.SuperTabItem tabProgram;
+		private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel1;
+		private System.Windows.Forms.Panel panel9;
+		private System.Windows.Forms.GroupBox grpScan;
+		private System.Windows.Forms.Panel panel13;
+		private System.Windows.Forms.DataGridView grdScan;
+		private System.Windows.Forms.DataGridViewComboBoxColumn colScanType;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colScanStart;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colScanStop;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colScanStep;
+		private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colScanDelay;
+		private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn colLoop;
+		private System.Windows.Forms.Panel panel11;
+		private DevComponents.DotNetBar.ButtonX btnScanRun;
+		private System.Windows.Forms.Button btnScanDelete;
+		private System.Windows.Forms.Button btnScanAdd;
+		private System.Windows.Forms.Panel panel8;
+		private System.Windows.Forms.GroupBox grpHotKey;
+		private DevComponents.DotNetBar.ButtonX btnHotKey4;
+		private DevComponents.DotNetBar.ButtonX btnHotKey3;
+		private DevComponents.DotNetBar.ButtonX btnHotKey2;
+		private DevComponents.DotNetBar.ButtonX btnHotKey1;
+		private DevComponents.DotNetBar.SuperTabItem tabFastSet;
+		private System.Windows.Forms.Panel panelGeneralSet;
+		private System.Windows.Forms.Panel panel4;
+		private System.Windows.Forms.Panel panel6;
+		private System.Windows.Forms.Panel panPlotA;
+		private AxiPlotLibrary.AxiPlotX pltCurrent;
+		private System.Windows.Forms.Panel panPlotV;
+		private AxiPlotLibrary.AxiPlotX pltVoltage;
+		private System.Windows.Forms.Panel panKnokSetValue;
+		private System.Windows.Forms.Panel panKnokSetAValue;
+		private System.Windows.Forms.Panel panel12;
+		private AxisAnalogLibrary.AxiKnobX knobSetAValue;
+		private System.Windows.Forms.Panel panel10;
+		private System.Windows.Forms.Label lblCurrent;
+		private System.Windows.Forms.Label lblMeasureA;
+		private AxisAnalogLibrary.AxiSevenSegmentAnalogX edtMeasureA;
+		private System.Windows.Forms.Panel panKnokSetVValue;
+		private System.Windows.Forms.Panel panel7;
+		private AxisAnalogLibrary.AxiKnobX knobSetVValue;
+		private System.Windows.Forms.Panel panel5;
+		private System.Windows.Forms.Label lblVoltage;
+		private System.Windows.Forms.Label lblMeasureV;
+		private AxisAnalogLibrary.AxiSevenSegmentAnalogX edtMeasureV;
+		private System.Windows.Forms.Panel panSetStatues;
+		private AxisDigitalLibrary.AxiLedRectangleX ledList;
+		private System.Windows.Forms.Label lblList;
+		private System.Windows.Forms.Label lblLowerRange;
+		private System.Windows.Forms.Label lblHighRange;
+		private AxisDigitalLibrary.AxiSwitchToggleX switchHighLowerRange;
+		private AxisDigitalLibrary.AxiLedRectangleX ledCC;
+		private System.Windows.Forms.Label lblCC;
+		private AxisDigitalLibrary.AxiLedRectangleX ledCV;
+		private System.Windows.Forms.Label lblCV;
+		private AxisDigitalLibrary.AxiLedRectangleX ledOT;
+		private System.Windows.Forms.Label lblOT;
+		private AxisDigitalLibrary.AxiLedRectangleX ledOV;
+		private System.Windows.Forms.Label lblOV;
+		private System.Windows.Forms.Label lblOutputOff;
+		private System.Windows.Forms.Label lblOutputOn;
+		private AxisDigitalLibrary.AxiSwitchToggleX switchOutputOnOff;
+		private System.Windows.Forms.ContextMenuStrip popCurrentMenu;
+		private System.Windows.Forms.ToolStripMenuItem popCurrentMenuResume;
+		private System.Windows.Forms.ToolStripMenuItem popCurrentMenuZoomOut;
+		private System.Windows.Forms.ToolStripMenuItem popCurrentMenuZoomIn;
+		private System.Windows.Forms.ToolStripMenuItem popCurrentMenuZoomBox;
+		private System.Windows.Forms.ContextMenuStrip popVoltageMenu;
+		private System.Windows.Forms.ToolStripMenuItem popResume;
+		private System.Windows.Forms.ToolStripMenuItem popZoomOut;
+		private System.Windows.Forms.ToolStripMenuItem popZoomIn;
+		private System.Windows.Forms.ToolStripMenuItem popPartialZoom;
 	}
 }
