@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using IT9000InterfaceDll;
 
 namespace IT6800A
 {
@@ -54,7 +55,7 @@ namespace IT6800A
                         bCheck = ((iOperEvent & 4) == 0);
                         if (bCheck)
                         {
-                            btnProgramRun.ColorTable = DevComponents.DotNetBar.eButtonColor.Orange;
+                            btnProgramRun.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
                             btnProgramRun.Text = FlanguageList["Stop"];
                             ckxRunSequencefromPC.Checked = false;
                             SetProgramRunFormStatue(true);
@@ -228,6 +229,18 @@ namespace IT6800A
         }
 
         /// <summary>
+        /// The form opens off-line, with the hot-key buttons showing their presets.
+        /// </summary>
+        private void InitForm()
+        {
+            SetOnLineMode(false);
+
+            DevComponents.DotNetBar.ButtonX[] btnHotKeys = { btnHotKey1, btnHotKey2, btnHotKey3, btnHotKey4 };
+            for (int i = 0; i < btnHotKeys.Length; i++)
+                btnHotKeys[i].Text = String.Format("{0:F3}V/{1:F4}A", FSetParamter.fHotKeyV[i], FSetParamter.fHotKeyA[i]);
+        }
+
+        /// <summary>
         /// The order matters: communication is checked first, then the instrument state is loaded,
         /// and only then is the measurement thread started. If the state load fails, the form stays
         /// off-line.
@@ -245,6 +258,26 @@ namespace IT6800A
             }
             StartReadMeasureDataThread();
             SetOnLineMode(true);
+        }
+
+        /// <summary>
+        /// Off-line only OnLine can be clicked. btnClearProtect stays under the readings' control.
+        /// </summary>
+        private void SetOnLineMode(bool bOnLine)
+        {
+            btnOnLine.Enabled = !bOnLine;
+            btnOffLine.Enabled = bOnLine;
+            btnLoadParamter.Enabled = bOnLine;
+            btnSaveParamter.Enabled = bOnLine;
+            panelGeneralSet.Enabled = bOnLine;
+            panSetStatues.Enabled = bOnLine;
+            panelFastSet.Enabled = bOnLine;
+            SuperTabControl.Enabled = bOnLine;
+
+            // RunProgramListMode starts only from the idle colour. A list that GetMachineInitStatus
+            // found running keeps its Stop colour.
+            if (bOnLine && btnProgramRun.ColorTable != DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
+                btnProgramRun.ColorTable = DevComponents.DotNetBar.eButtonColor.Office2007WithBackground;
         }
 
         private void UnLinkDevice()
@@ -298,6 +331,22 @@ namespace IT6800A
             }
             catch
             {
+            }
+            finally
+            {
+                GlobalVariable.LockSession.Set();
+            }
+        }
+
+        /// <summary>
+        /// The OV and OT LEDs follow on the next reading.
+        /// </summary>
+        private void btnClearProtect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GlobalVariable.LockSession.WaitOne();
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "PROT:CLE");
             }
             finally
             {
@@ -467,7 +516,32 @@ namespace IT6800A
                 FcMaxMinValue.fSetCurrent = Convert.ToDouble(sReadTemp);
             }
             SetControlParamterRange();
-            CheckAndEditFormRangeValue();
+            CheckAndEditFormSetValue();
+        }
+
+        /// <summary>
+        /// The hidden toolbar item toggles the range switch, whose OnChange does the work.
+        /// </summary>
+        private void buttonItem1_Click(object sender, EventArgs e)
+        {
+            switchHighLowerRange.Active = !switchHighLowerRange.Active;
+        }
+
+        /// <summary>
+        /// Applies the limits and setpoints in FcMaxMinValue to the knobs. FbFirstRun keeps the
+        /// knobs' position events from writing them back to the instrument.
+        /// </summary>
+        private void SetControlParamterRange()
+        {
+            FbFirstRun = true;
+            FbKeyChangePosition = false;
+            knobSetVValue.PositionMin = FcMaxMinValue.fMinVoltage;
+            knobSetVValue.PositionMax = FcMaxMinValue.fMaxVoltage;
+            knobSetVValue.Position = FcMaxMinValue.fSetVoltage;
+            knobSetAValue.PositionMin = FcMaxMinValue.fMinCurrent;
+            knobSetAValue.PositionMax = FcMaxMinValue.fMaxCurrent;
+            knobSetAValue.Position = FcMaxMinValue.fSetCurrent;
+            FbFirstRun = false;
         }
 
         private double GetFloatValueFromPrecision(double fvalue, int iPrec)
@@ -531,6 +605,14 @@ namespace IT6800A
             SetKonbVoltageValue(knobSetVValue.Position);
         }
 
+        /// <summary>
+        /// A key turns the knob by one step, which knobSetVValue_OnPositionChange sends once.
+        /// </summary>
+        private void knobSetVValue_OnKeyDown(object sender, AxisAnalogLibrary.IiKnobXEvents_OnKeyDownEvent e)
+        {
+            FbKeyChangePosition = true;
+        }
+
         private void SetKonbCurrentValue(double fvalue)
         {            
             // This follows the same pattern as the voltage setter, with 4 decimals: 1.23456 is
@@ -567,6 +649,11 @@ namespace IT6800A
             if (FbFirstRun)
                 return;
             SetKonbCurrentValue(knobSetAValue.Position);
+        }
+
+        private void knobSetAValue_OnKeyDown(object sender, AxisAnalogLibrary.IiKnobXEvents_OnKeyDownEvent e)
+        {
+            FbKeyChangePosition = true;
         }
 
         private void IT6800AForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -734,14 +821,13 @@ namespace IT6800A
             }
             int idx = grdGONG.CurrentRow.Index;
             grdGONG.Rows.Insert(idx, 1);
-            // Inserted rows get the same defaults as GoNGAddRow is expected to give, and go above
-            // the current row.
+            // Inserted rows get the same defaults as GoNGAddRow, and go above the current row.
             grdGONG.Rows[idx].Cells[1].Value = "V";
             grdGONG.Rows[idx].Cells[2].Value = 1;
             grdGONG.Rows[idx].Cells[3].Value = 0;
             grdGONG.Rows[idx].Cells[4].Value = "V";
             grdGONG.Rows[idx].Cells[5].Value = 10;
-            grdGONG.Rows[idx].Cells[6].Value = 1;
+            grdGONG.Rows[idx].Cells[6].Value = 0;
             grdGONG.Rows[idx].Cells[7].Value = 1;
             grdGONG.Rows[idx].Cells[8].Value = "";
             SortGoNG();
@@ -810,6 +896,42 @@ namespace IT6800A
                 //第一步 加载到FSetParamter中               
                 LoadXMLToParamter(openFileDialog1.FileName);
             }
+            openFileDialog1.Dispose();
+        }
+
+        private void btnProgramExport_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.Filter = "*.csv|*.csv";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                ExportProgramToCSV(saveFileDialog1.FileName);
+            saveFileDialog1.Dispose();
+        }
+
+        private void btnProgramImport_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "*.csv|*.csv";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                ImportProgramFromCSV(openFileDialog1.FileName);
+            openFileDialog1.Dispose();
+        }
+
+        private void btnGoNGExport_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.Filter = "*.csv|*.csv";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                ExportGoNGToCSV(saveFileDialog1.FileName);
+            saveFileDialog1.Dispose();
+        }
+
+        private void btnGoNGImport_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "*.csv|*.csv";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                ImportGoNGFromCSV(openFileDialog1.FileName);
             openFileDialog1.Dispose();
         }
 
@@ -926,6 +1048,39 @@ namespace IT6800A
             }
         }
 
+        /// <summary>
+        /// Only the V/I columns edit through a ComboBox. The handlers are removed before they are
+        /// added, so they are attached once however often the cell is edited.
+        /// </summary>
+        private void grdScan_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox combox = e.Control as ComboBox;
+            if (combox == null)
+                return;
+            combox.SelectedIndexChanged -= new EventHandler(ScanTypeComboBox_SelectedIndexChanged);
+            combox.SelectedIndexChanged += new EventHandler(ScanTypeComboBox_SelectedIndexChanged);
+            combox.Leave -= new EventHandler(combox_Leave);
+            combox.Leave += new EventHandler(combox_Leave);
+        }
+
+        private void grdGONG_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            grdScan_EditingControlShowing(sender, e);
+        }
+
+        /// <summary>
+        /// Commits the new V/I choice to its cell, so that the row's values are clamped to the
+        /// limits of the new type.
+        /// </summary>
+        private void ScanTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DataGridView grdEdit = ((DataGridViewComboBoxEditingControl)sender).EditingControlDataGridView;
+            if (grdEdit == null)
+                return;
+            grdEdit.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            CheckAndEditFormSetValue();
+        }
+
         public void combox_Leave(object sender, EventArgs e)
         {
             // This detaches the mode-change handler when the combo loses focus, so it runs only
@@ -982,6 +1137,61 @@ namespace IT6800A
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// A right click on a plot opens its zoom menu at the mouse (button 2 is the right one).
+        /// </summary>
+        private void pltVoltage_OnMouseDown(object sender, AxiPlotLibrary.IiPlotXEvents_OnMouseDownEvent e)
+        {
+            if (e.button == 2)
+                popVoltageMenu.Show(pltVoltage, e.x, e.y);
+        }
+
+        private void popResume_Click(object sender, EventArgs e)
+        {
+            pltVoltage.ZoomResume();
+        }
+
+        private void popZoomOut_Click(object sender, EventArgs e)
+        {
+            pltVoltage.ZoomOut();
+        }
+
+        private void popZoomIn_Click(object sender, EventArgs e)
+        {
+            pltVoltage.ZoomIn();
+        }
+
+        private void popPartialZoom_Click(object sender, EventArgs e)
+        {
+            pltVoltage.ZoomBox();
+        }
+
+        private void pltCurrent_OnMouseDown(object sender, AxiPlotLibrary.IiPlotXEvents_OnMouseDownEvent e)
+        {
+            if (e.button == 2)
+                popCurrentMenu.Show(pltCurrent, e.x, e.y);
+        }
+
+        private void popCurrentMenuResume_Click(object sender, EventArgs e)
+        {
+            pltCurrent.ZoomResume();
+        }
+
+        private void popCurrentMenuZoomOut_Click(object sender, EventArgs e)
+        {
+            pltCurrent.ZoomOut();
+        }
+
+        private void popCurrentMenuZoomIn_Click(object sender, EventArgs e)
+        {
+            pltCurrent.ZoomIn();
+        }
+
+        private void popCurrentMenuZoomBox_Click(object sender, EventArgs e)
+        {
+            pltCurrent.ZoomBox();
         }
     }
 }

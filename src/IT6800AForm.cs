@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text;
 using System.Threading;
+using IT9000InterfaceDll;
 
 namespace IT6800A
 {
@@ -138,6 +139,159 @@ namespace IT6800A
                 vUpdateScanThread = new UpdateMeterValue(updateScanThread);
                 Invoke(vUpdateScanThread);
             }
+        }
+        /// <summary>
+        /// Moves the knobs to what a run wrote: iMode 0 the voltage, 1 the current and 2 both.
+        /// FbFirstRun keeps the knobs from writing the value back.
+        /// </summary>
+        void updateSetValueThread(int iMode, double fVValue, double fAValue)
+        {
+            FbFirstRun = true;
+            if (iMode != 1)
+                knobSetVValue.Position = fVValue;
+            if (iMode != 0)
+                knobSetAValue.Position = fAValue;
+            FbFirstRun = false;
+        }
+        void updateScanThread()
+        {
+            StopScanRun();
+        }
+        /// <summary>
+        /// While a sweep runs, every control that could change settings or start another run is
+        /// disabled. Passing false restores them.
+        /// </summary>
+        void SetScanRunFormStatue(bool bRun)
+        {
+            grpHotKey.Enabled = !bRun;
+            btnScanAdd.Enabled = !bRun;
+            btnScanDelete.Enabled = !bRun;
+            grdScan.Enabled = !bRun;
+
+            btnProgramDownLoad.Enabled = !bRun;
+            btnProgramRun.Enabled = !bRun;
+            btnGONGRun.Enabled = !bRun;
+
+            knobSetVValue.Enabled = !bRun;
+            knobSetAValue.Enabled = !bRun;
+
+            btnLoadParamter.Enabled = !bRun;
+            btnSaveParamter.Enabled = !bRun;
+        }
+        void StopScanRun()
+        {
+            btnScanRun.ColorTable = DevComponents.DotNetBar.eButtonColor.Office2007WithBackground;
+            btnScanRun.Text = FlanguageList["Run"];
+            SetScanRunFormStatue(false);
+            FScanThread = null;
+            CloseOutput();
+        }
+        /// <summary>
+        /// Runs start with the output on and end with it off. The switch only shows the state:
+        /// FbFirstRun keeps its OnChange from writing it a second time.
+        /// </summary>
+        void OpenOutput()
+        {
+            SetOutputState(true);
+        }
+        void CloseOutput()
+        {
+            SetOutputState(false);
+        }
+        void SetOutputState(bool bOn)
+        {
+            try
+            {
+                GlobalVariable.LockSession.WaitOne();
+                IteVirtualLayerClass.ItePow_SetOutputState(FiHardwareAddr, bOn ? "1" : "0");
+            }
+            finally { GlobalVariable.LockSession.Set(); }
+
+            FbFirstRun = true;
+            switchOutputOnOff.Active = bOn;
+            FbFirstRun = false;
+        }
+        void StartReadMeasureDataThread()
+        {
+            if (FMeasureDataThread == null)
+            {
+                FMeasureDataThread = new Thread(new ThreadStart(ReadMeasureDataThread));
+                FMeasureDataThread.IsBackground = true;
+                FMeasureDataThread.Start();
+            }
+        }
+        void CloseMeasureDataThread()
+        {
+            if (FMeasureDataThread != null)
+            {
+                FMeasureDataThread.Abort();
+                FMeasureDataThread = null;
+            }
+        }
+        /// <summary>
+        /// Every 300 ms reads the measured values and the status registers under the lock, and
+        /// then, with the lock released, hands them to the meter update on the UI thread.
+        /// </summary>
+        void ReadMeasureDataThread()
+        {
+            UpdateMeterValue vUpdateMeterValueThread = new UpdateMeterValue(updateMeterValueThread);
+            byte[] myBuffer = new byte[255];
+            try
+            {
+                while (true)
+                {
+                    try
+                    {
+                        GlobalVariable.LockSession.WaitOne();
+                        if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:VOLT?", myBuffer) == 1)
+                            FcMeasureData.fVoltage = GetBufferValue(myBuffer);
+                        if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:CURR?", myBuffer) == 1)
+                            FcMeasureData.fCurrent = GetBufferValue(myBuffer);
+                        if (IteVirtualLayerClass.ItePow_GetStatOperCond(FiHardwareAddr, myBuffer) == 1)
+                            FcMeasureData.iOperEvent = (int)GetBufferValue(myBuffer);
+                        if (IteVirtualLayerClass.ItePow_GetStatQuesCond(FiHardwareAddr, myBuffer) == 1)
+                            FcMeasureData.iQuesEvent = (int)GetBufferValue(myBuffer);
+                    }
+                    finally { GlobalVariable.LockSession.Set(); }
+
+                    if (InvokeRequired)
+                        Invoke(vUpdateMeterValueThread);
+                    Thread.Sleep(300);
+                }
+            }
+            catch { }
+        }
+        /// <summary>
+        /// A reply is ASCII with '.' as the decimal point, followed by NUL bytes.
+        /// </summary>
+        double GetBufferValue(byte[] myBuffer)
+        {
+            string Str = System.Text.Encoding.Default.GetString(myBuffer).Trim('\0').Trim();
+            return Convert.ToDouble(Str.Replace(".", FsDecimalPoint));
+        }
+        /// <summary>
+        /// Shows the last reading. The status bits are those of the instrument: operation CV 1,
+        /// CC 2 and 4 while no list runs; questionable OV 1 and OT 2. A list that was seen running
+        /// and has ended by itself returns the form to idle as the Stop click does.
+        /// </summary>
+        void updateMeterValueThread()
+        {
+            edtMeasureV.Value = FcMeasureData.fVoltage;
+            edtMeasureA.Value = FcMeasureData.fCurrent;
+            pltVoltage.get_Channel(0).AddYElapsedTime(FcMeasureData.fVoltage);
+            pltCurrent.get_Channel(0).AddYElapsedTime(FcMeasureData.fCurrent);
+
+            ledCV.Active = (FcMeasureData.iOperEvent & 1) != 0;
+            ledCC.Active = (FcMeasureData.iOperEvent & 2) != 0;
+            ledList.Active = (FcMeasureData.iOperEvent & 4) == 0;
+            ledOV.Active = (FcMeasureData.iQuesEvent & 1) != 0;
+            ledOT.Active = (FcMeasureData.iQuesEvent & 2) != 0;
+            btnClearProtect.Enabled = ledOV.Active || ledOT.Active;
+
+            if (ledList.Active)
+                FcMeasureData.bListTrig = true;
+            else if (FcMeasureData.bListTrig)
+                StopListRun();
         }
         void CloseScanThread()
         {
@@ -304,6 +458,28 @@ namespace IT6800A
                 FProgramThread.Abort();
                 FProgramThread = null;
             }
+        }
+        /// <summary>
+        /// Copies the scan grid into FSetParamter. The hot keys already live there.
+        /// </summary>
+        void SaveFastSet()
+        {
+            try
+            {
+                FSetParamter.lScanDataList.Clear();
+                for (int iLoop = 0; iLoop < grdScan.RowCount; iLoop++)
+                {
+                    CScanData item = new CScanData();
+                    item.sType = grdScan.Rows[iLoop].Cells[0].Value.ToString();
+                    item.fStart = Convert.ToDouble(grdScan.Rows[iLoop].Cells[1].Value.ToString());
+                    item.fStop = Convert.ToDouble(grdScan.Rows[iLoop].Cells[2].Value.ToString());
+                    item.fStep = Convert.ToDouble(grdScan.Rows[iLoop].Cells[3].Value.ToString());
+                    item.fDelay = Convert.ToDouble(grdScan.Rows[iLoop].Cells[4].Value.ToString());
+                    item.iLoop = Convert.ToInt32(grdScan.Rows[iLoop].Cells[5].Value.ToString());
+                    FSetParamter.lScanDataList.Add(item);
+                }
+            }
+            catch { }
         }
         void SaveProgramData()
         {
@@ -476,6 +652,11 @@ namespace IT6800A
             finally { GlobalVariable.LockSession.Set(); }
 
             return true;
+        }
+
+        void updateCommnuicationError()
+        {
+            MessageBox.Show(FlanguageList["CommunicationError"]);
         }
 
         /// <summary>
@@ -848,6 +1029,140 @@ namespace IT6800A
                 root.AppendChild(nodeGONG);
 
                 doc.Save(sFileName);
+            }
+            catch (Exception error)
+            {
+                MessageBox.Show(error.Message);
+            }
+        }
+
+        /// <summary>
+        /// Writes one line for each grid row: the cells of iColumns, delimited by FsCSV.
+        /// </summary>
+        void ExportGridToCSV(DataGridView grdData, int[] iColumns, string sFileName)
+        {
+            try
+            {
+                StringBuilder sbCSV = new StringBuilder();
+                foreach (DataGridViewRow row in grdData.Rows)
+                {
+                    string[] sValues = new string[iColumns.Length];
+                    for (int i = 0; i < iColumns.Length; i++)
+                        sValues[i] = row.Cells[iColumns[i]].Value.ToString();
+                    sbCSV.AppendLine(String.Join(FsCSV.ToString(), sValues));
+                }
+                File.WriteAllText(sFileName, sbCSV.ToString());
+            }
+            catch (Exception error)
+            {
+                MessageBox.Show(error.Message);
+            }
+        }
+        /// <summary>
+        /// A program line holds voltage, current and delay.
+        /// </summary>
+        void ExportProgramToCSV(string sFileName)
+        {
+            ExportGridToCSV(grdProgram, new int[] { 1, 2, 3 }, sFileName);
+        }
+        /// <summary>
+        /// A GO/NG line holds mode, setting, type, max, min and delay.
+        /// </summary>
+        void ExportGoNGToCSV(string sFileName)
+        {
+            ExportGridToCSV(grdGONG, new int[] { 1, 2, 4, 5, 6, 7 }, sFileName);
+        }
+        /// <summary>
+        /// Splits each non-blank line by FsCSV. A line without iFieldCount fields throws.
+        /// </summary>
+        List<string[]> ReadCSV(string sFileName, int iFieldCount)
+        {
+            List<string[]> lLines = new List<string[]>();
+            foreach (string sLine in File.ReadAllLines(sFileName))
+            {
+                if (sLine.Trim() == "")
+                    continue;
+                string[] sFields = sLine.Split(FsCSV);
+                if (sFields.Length != iFieldCount)
+                    throw new FormatException(sLine);
+                lLines.Add(sFields);
+            }
+            return lLines;
+        }
+        /// <summary>
+        /// The whole file is parsed before the grid is touched, so a file that does not parse
+        /// leaves the grid as it was.
+        /// </summary>
+        void ImportProgramFromCSV(string sFileName)
+        {
+            try
+            {
+                List<CProgramListData> lSteps = new List<CProgramListData>();
+                foreach (string[] sFields in ReadCSV(sFileName, 3))
+                {
+                    CProgramListData data = new CProgramListData();
+                    data.fVValue = Convert.ToDouble(sFields[0]);
+                    data.fAValue = Convert.ToDouble(sFields[1]);
+                    data.fDelay = Convert.ToDouble(sFields[2]);
+                    lSteps.Add(data);
+                }
+                if (lSteps.Count > 150)
+                {
+                    MessageBox.Show(FlanguageList["ListMaxStep"] + " = 150");
+                    return;
+                }
+
+                grdProgram.Rows.Clear();
+                foreach (CProgramListData data in lSteps)
+                {
+                    int i = grdProgram.Rows.Add();
+                    grdProgram.Rows[i].Cells[1].Value = data.fVValue;
+                    grdProgram.Rows[i].Cells[2].Value = data.fAValue;
+                    grdProgram.Rows[i].Cells[3].Value = data.fDelay;
+                }
+                SortProgram();
+                CheckAndEditFormSetValue();
+            }
+            catch (Exception error)
+            {
+                MessageBox.Show(error.Message);
+            }
+        }
+        void ImportGoNGFromCSV(string sFileName)
+        {
+            try
+            {
+                List<CGONGData> lChecks = new List<CGONGData>();
+                foreach (string[] sFields in ReadCSV(sFileName, 6))
+                {
+                    CGONGData item = new CGONGData();
+                    item.sMode = sFields[0];
+                    item.fSetting = Convert.ToDouble(sFields[1]);
+                    item.sType = sFields[2];
+                    item.fMax = Convert.ToDouble(sFields[3]);
+                    item.fMin = Convert.ToDouble(sFields[4]);
+                    item.fDelay = Convert.ToDouble(sFields[5]);
+                    // Mode and type are the V/I choices of their combo box columns.
+                    if ((item.sMode != "V" && item.sMode != "I") || (item.sType != "V" && item.sType != "I"))
+                        throw new FormatException(String.Join(FsCSV.ToString(), sFields));
+                    lChecks.Add(item);
+                }
+
+                grdGONG.Rows.Clear();
+                foreach (CGONGData item in lChecks)
+                {
+                    int iRow = grdGONG.Rows.Add();
+                    grdGONG.Rows[iRow].Cells[1].Value = item.sMode;
+                    grdGONG.Rows[iRow].Cells[2].Value = item.fSetting;
+                    grdGONG.Rows[iRow].Cells[3].Value = 0;
+                    grdGONG.Rows[iRow].Cells[4].Value = item.sType;
+                    grdGONG.Rows[iRow].Cells[5].Value = item.fMax;
+                    grdGONG.Rows[iRow].Cells[6].Value = item.fMin;
+                    grdGONG.Rows[iRow].Cells[7].Value = item.fDelay;
+                    grdGONG.Rows[iRow].Cells[8].Value = "";
+                }
+                SortGoNG();
+                CheckAndEditFormSetValue();
             }
             catch (Exception error)
             {
