@@ -63,18 +63,6 @@ namespace DevComponents.DotNetBar
             base.InsertItem(index, item);
             strip?.Items.Insert(index, item.View);
         }
-
-        protected override void RemoveItem(int index)
-        {
-            strip?.Items.Remove(this[index].View);
-            base.RemoveItem(index);
-        }
-
-        protected override void ClearItems()
-        {
-            strip?.Items.Clear();
-            base.ClearItems();
-        }
     }
 
     public class ColorScheme
@@ -183,9 +171,7 @@ namespace DevComponents.DotNetBar
 
     public class RoundRectangleShapeDescriptor
     {
-        public RoundRectangleShapeDescriptor(int cornerSize) { CornerSize = cornerSize; }
-
-        public int CornerSize { get; }
+        public RoundRectangleShapeDescriptor(int cornerSize) { }
     }
 
     /// <summary>A Button whose ColorTable is shown as its back colour.</summary>
@@ -268,8 +254,6 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         public ElementStyle BackgroundStyle { get; private set; } = new ElementStyle();
-        public string DisplayFormat { get { return DefaultCellStyle.Format; } set { DefaultCellStyle.Format = value; } }
-        public double Increment { get; set; } = 1;
         public int MinValue { get; set; } = int.MinValue;
         public int MaxValue { get; set; } = int.MaxValue;
 
@@ -277,7 +261,6 @@ namespace DevComponents.DotNetBar.Controls
         {
             var column = (DataGridViewIntegerInputColumn)base.Clone();
             column.BackgroundStyle = BackgroundStyle.Copy();
-            column.Increment = Increment;
             column.MinValue = MinValue;
             column.MaxValue = MaxValue;
             return column;
