@@ -13,8 +13,9 @@
 //   questionable bit until "PROT:CLE"; turning the output on again trips at once if the cause remains.
 //   Operation register: CV = 1, CC = 2 (only while the output is on), LIST_IDLE = 4 (set while no
 //   list runs, clear while one runs). Questionable register: OV = 1, OT = 2.
-//   List memory: 1..150 steps (numbered from 1), repeat 1..65535, save slots 0..9. A triggered list
-//   runs on a background thread of this stand-in and ends by itself.
+//   List memory: 1..150 steps (numbered from 1), step values within the present range's limits,
+//   repeat 1..65535, save slots 0..9. A triggered list runs on a background thread of this
+//   stand-in and ends by itself.
 using System;
 using System.Diagnostics;
 using System.Globalization;
@@ -185,13 +186,13 @@ namespace IT9000InterfaceDll
             lock (Sync) if (s.RunId == id) s.Running = false;
         }
 
-        static bool SetStepValue(int addr, string step, string value, double max, Func<ListData, double[]> column)
+        static bool SetStepValue(int addr, string step, string value, Func<Supply, double> max, Func<ListData, double[]> column)
         {
             return With(addr, s =>
             {
                 int i;
                 double v;
-                if (!TryInt(step, 1, s.Working.Count, out i) || !TryNum(value, out v) || v < 0 || v > max) return false;
+                if (!TryInt(step, 1, s.Working.Count, out i) || !TryNum(value, out v) || v < 0 || v > max(s)) return false;
                 column(s.Working)[i - 1] = v;
                 return true;
             }) == 1;
@@ -258,17 +259,17 @@ namespace IT9000InterfaceDll
 
         public static int ItePow_SetListVolt(int addr, string step, string value)
         {
-            return SetStepValue(addr, step, value, HighMaxVolt, l => l.Volt) ? 1 : 0;
+            return SetStepValue(addr, step, value, s => s.MaxV, l => l.Volt) ? 1 : 0;
         }
 
         public static int ItePow_SetListCurr(int addr, string step, string value)
         {
-            return SetStepValue(addr, step, value, HighMaxCurr, l => l.Curr) ? 1 : 0;
+            return SetStepValue(addr, step, value, s => s.MaxI, l => l.Curr) ? 1 : 0;
         }
 
         public static int ItePow_SetListDelay(int addr, string step, string value)
         {
-            return SetStepValue(addr, step, value, double.MaxValue, l => l.Delay) ? 1 : 0;
+            return SetStepValue(addr, step, value, s => double.MaxValue, l => l.Delay) ? 1 : 0;
         }
 
         public static int ItePow_SetListSave(int addr, string slot)

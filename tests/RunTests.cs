@@ -77,13 +77,19 @@ namespace IT6800A.Tests
             using (FormUnderTest t = new FormUnderTest(13))
             {
                 t.Click("btnOnLine_Click");
+                // In the Lower Range (30 V / 5 A) a step may take more than the HIGH range's 3 A.
+                t.Click("buttonItem1_Click");
                 t.Click("btnProgramAdd_Click");
                 t.Click("btnProgramAdd_Click");
+                t.Cell("grdProgram", 1, 1).Value = 12.5;
+                t.Cell("grdProgram", 1, 2).Value = 4;
                 t.Get<RadioButton>("rdbRunTimesRepeat").Checked = true;
 
                 Assert.True((bool)t.Call("SetListData"));
                 Assert.True((bool)t.Call("RunProgramListMode"));
                 Assert.Equal(0, t.OperCond() & 4);
+                t.Pump(() => t.Read("VOLT?") == 12.5);
+                Assert.Equal(4, t.Read("CURR?"));
 
                 t.Call("StopListRun");
                 Assert.Equal(4, t.OperCond() & 4);
