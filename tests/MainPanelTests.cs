@@ -63,6 +63,20 @@ namespace IT6800A.Tests
         }
 
         [Fact]
+        public void KnobDragEndWritesTheTruncatedSetpoint()
+        {
+            using (FormUnderTest t = new FormUnderTest(5))
+            {
+                t.Click("btnOnLine_Click");
+                // Setting Position raises OnPositionChangeFinished, as the end of a drag does.
+                t.Get<AxiKnobX>("knobSetVValue").Position = 5.12345;
+                Assert.Equal(5.123, t.Read("VOLT?"));
+                t.Get<AxiKnobX>("knobSetAValue").Position = 1.23456;
+                Assert.Equal(1.2345, t.Read("CURR?"));
+            }
+        }
+
+        [Fact]
         public void RangeSwitchRereadsTheLimitsAndClampsTheGrids()
         {
             using (FormUnderTest t = new FormUnderTest(3))
