@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -547,13 +548,13 @@ namespace IT6800A
         private double GetFloatValueFromPrecision(double fvalue, int iPrec)
         {
             string stemp = fvalue.ToString();
-            int idx = stemp.LastIndexOf(".");
+            int idx = stemp.LastIndexOf(FsDecimalPoint);
             try
             {
                 // This truncates rather than rounds, keeping iPrec - 1 digits after the point.
                 // Example: 12.34567 with iPrec 4 gives idx = 2 and Substring(0, 6) = "12.345".
-                // When the string is too short ("1.5") or has no '.' ("5"), Substring throws and
-                // the value is returned unchanged.
+                // When the string is too short ("1.5") or has no decimal point ("5"), Substring
+                // throws and the value is returned unchanged.
                 return double.Parse(stemp.Substring(0, idx + iPrec));
             }
             catch
@@ -572,15 +573,13 @@ namespace IT6800A
                 GlobalVariable.LockSession.WaitOne();
                 // The value is truncated first so that the F3 format cannot round it up. For
                 // example, 12.3456 is sent as "VOLT 12.345", not 12.346.
-                sTemp = string.Format("{0:F3}", GetFloatValueFromPrecision(fvalue, 4));
+                sTemp = string.Format(CultureInfo.InvariantCulture, "{0:F3}", GetFloatValueFromPrecision(fvalue, 4));
                 iResult = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + sTemp);
             }
             finally
             {
                 GlobalVariable.LockSession.Set();
             }
-            if (iResult == 0)
-                return;
             FbFirstRun = false;
         }
 
@@ -623,15 +622,13 @@ namespace IT6800A
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                sTemp = string.Format("{0:F4}", GetFloatValueFromPrecision(fvalue, 5));
+                sTemp = string.Format(CultureInfo.InvariantCulture, "{0:F4}", GetFloatValueFromPrecision(fvalue, 5));
                 iResult = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + sTemp);
             }
             finally
             {
                 GlobalVariable.LockSession.Set();
             }
-            if (iResult == 0)
-                return;
             FbFirstRun = false;
         }
 
@@ -965,7 +962,7 @@ namespace IT6800A
                     try
                     {
                         GlobalVariable.LockSession.WaitOne();
-                        if (IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + FSetParamter.fHotKeyV[idx].ToString()) == 1)
+                        if (IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + FSetParamter.fHotKeyV[idx].ToString(CultureInfo.InvariantCulture)) == 1)
                         {
                             // FbKeyChangePosition is cleared and FbFirstRun is set around the
                             // Position assignment. This prevents the knob events from sending
@@ -977,7 +974,7 @@ namespace IT6800A
                         }
                         // The current is written even if the voltage write failed. Each knob
                         // follows only its own successful write.
-                        if (IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + FSetParamter.fHotKeyA[idx].ToString()) == 1)
+                        if (IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + FSetParamter.fHotKeyA[idx].ToString(CultureInfo.InvariantCulture)) == 1)
                         {
                             FbKeyChangePosition = false;
                             FbFirstRun = true;

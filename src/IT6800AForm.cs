@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using System.Windows.Forms;
 using System.IO;
@@ -51,8 +52,8 @@ namespace IT6800A
                                 GlobalVariable.LockSession.WaitOne();
                                 switch (data.iMode)
                                 {
-                                    case 0: IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + fValue.ToString()); break;
-                                    case 1: IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + fValue.ToString()); break;
+                                    case 0: IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + fValue.ToString(CultureInfo.InvariantCulture)); break;
+                                    case 1: IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + fValue.ToString(CultureInfo.InvariantCulture)); break;
                                 }
                             }
                             finally { GlobalVariable.LockSession.Set(); }
@@ -96,8 +97,8 @@ namespace IT6800A
                                 GlobalVariable.LockSession.WaitOne();
                                 switch (data.iMode)
                                 {
-                                    case 0: IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + fValue.ToString()); break;
-                                    case 1: IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + fValue.ToString()); break;
+                                    case 0: IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + fValue.ToString(CultureInfo.InvariantCulture)); break;
+                                    case 1: IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + fValue.ToString(CultureInfo.InvariantCulture)); break;
                                 }
                             }
                             finally { GlobalVariable.LockSession.Set(); }
@@ -411,11 +412,11 @@ namespace IT6800A
                         {
                             iSuccess = 0;
                             GlobalVariable.LockSession.WaitOne();
-                            iSuccess = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + opLi.fVValue.ToString());
+                            iSuccess = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + opLi.fVValue.ToString(CultureInfo.InvariantCulture));
                             // Current is only sent when the voltage write succeeded, so a failed
                             // step never leaves half a setpoint unnoticed.
                             if (iSuccess == 1)
-                                iSuccess = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + opLi.fAValue.ToString());
+                                iSuccess = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + opLi.fAValue.ToString(CultureInfo.InvariantCulture));
                         }
                         finally { GlobalVariable.LockSession.Set(); }
                         // A failed write ends only the current pass. The outer loop still starts
@@ -609,21 +610,21 @@ namespace IT6800A
                     // instrument between steps.
                     GlobalVariable.LockSession.WaitOne();
                     //Dataset Volt
-                    String_List = grdProgram.Rows[iLoop - 1].Cells[1].Value.ToString();
+                    String_List = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[1].Value).ToString(CultureInfo.InvariantCulture);
                     if (IteVirtualLayerClass.ItePow_SetListVolt(FiHardwareAddr, iLoop.ToString(), String_List) == 0)
                     {
                         return false;
                     }
 
                     //Dataset Curr
-                    String_List = grdProgram.Rows[iLoop - 1].Cells[2].Value.ToString();
+                    String_List = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[2].Value).ToString(CultureInfo.InvariantCulture);
                     if (IteVirtualLayerClass.ItePow_SetListCurr(FiHardwareAddr, iLoop.ToString(), String_List) == 0)
                     {
                         return false;
                     }
 
                     //Dataset Time
-                    String_List = grdProgram.Rows[iLoop - 1].Cells[3].Value.ToString();
+                    String_List = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[3].Value).ToString(CultureInfo.InvariantCulture);
                     if (IteVirtualLayerClass.ItePow_SetListDelay(FiHardwareAddr, iLoop.ToString(), String_List) == 0)
                     {
                         return false;
@@ -887,12 +888,12 @@ namespace IT6800A
                         // and the run stops at that row.
                         if (opLi.sMode == "I")
                         {
-                            iSuccess = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + opLi.fSetting.ToString());
+                            iSuccess = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + opLi.fSetting.ToString(CultureInfo.InvariantCulture));
                             iMode = 1;
                         }
                         else if (opLi.sMode == "V")
                         {
-                            iSuccess = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + opLi.fSetting.ToString());
+                            iSuccess = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + opLi.fSetting.ToString(CultureInfo.InvariantCulture));
                             iMode = 0;
                         }
                     }

@@ -22,6 +22,7 @@ namespace IT6800A.Tests
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         public readonly IT6800AForm Form;
         public readonly int Addr;
+        readonly CultureInfo PreviousCulture = CultureInfo.CurrentCulture;
 
         /// <summary>
         /// The form reads Config\Language.xml beside the running exe, which here is the test
@@ -34,8 +35,14 @@ namespace IT6800A.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Language.xml"), sTarget, true);
         }
 
-        public FormUnderTest(int iAddr, string sLanguage = "English")
+        /// <summary>
+        /// sCulture, such as "de-DE" with its comma decimal point, is the culture of this thread and
+        /// of the threads the form starts, until Dispose.
+        /// </summary>
+        public FormUnderTest(int iAddr, string sLanguage = "English", string sCulture = null)
         {
+            if (sCulture != null)
+                Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(sCulture);
             Addr = iAddr;
             Form = new IT6800AForm(iAddr, new CMeasureData());
             Form.UpdateUILanguage(sLanguage);
@@ -112,6 +119,8 @@ namespace IT6800A.Tests
         {
             Form.CloseForm();
             Form.Dispose();
+            Thread.CurrentThread.CurrentCulture = PreviousCulture;
+            CultureInfo.DefaultThreadCurrentCulture = null;
         }
     }
 }

@@ -48,7 +48,8 @@ namespace IT6800A.Tests
         [Fact]
         public void HotKeyLeftClickWritesItsPreset()
         {
-            using (FormUnderTest t = new FormUnderTest(2))
+            // Under a comma decimal point the command still takes '.'.
+            using (FormUnderTest t = new FormUnderTest(2, sCulture: "de-DE"))
             {
                 t.Click("btnOnLine_Click");
                 CSetParamter setParamter = t.Get<CSetParamter>("FSetParamter");
@@ -65,14 +66,22 @@ namespace IT6800A.Tests
         [Fact]
         public void KnobDragEndWritesTheTruncatedSetpoint()
         {
-            using (FormUnderTest t = new FormUnderTest(5))
+            using (FormUnderTest t = new FormUnderTest(5, sCulture: "de-DE"))
             {
                 t.Click("btnOnLine_Click");
                 // Setting Position raises OnPositionChangeFinished, as the end of a drag does.
-                t.Get<AxiKnobX>("knobSetVValue").Position = 5.12345;
+                AxiKnobX knobV = t.Get<AxiKnobX>("knobSetVValue");
+                knobV.Position = 5.12345;
                 Assert.Equal(5.123, t.Read("VOLT?"));
                 t.Get<AxiKnobX>("knobSetAValue").Position = 1.23456;
                 Assert.Equal(1.2345, t.Read("CURR?"));
+
+                // A write the instrument refuses, above the Lower Range chosen on its front panel,
+                // leaves the next one to be sent.
+                IteVirtualLayerClass.IteDC_WriteCmd(5, "VOLT:Range LOW");
+                knobV.Position = 50;
+                knobV.Position = 5;
+                Assert.Equal(5, t.Read("VOLT?"));
             }
         }
 

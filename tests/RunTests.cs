@@ -10,7 +10,8 @@ namespace IT6800A.Tests
         [Fact]
         public void SweepClampsItsLastStepAndEndsAtStop()
         {
-            using (FormUnderTest t = new FormUnderTest(10))
+            // The runs here have a comma decimal point; the instrument still gets '.'.
+            using (FormUnderTest t = new FormUnderTest(10, sCulture: "de-DE"))
             {
                 CScanThreadParmat up = new CScanThreadParmat();
                 up.iMode = 0;
@@ -37,7 +38,7 @@ namespace IT6800A.Tests
         [Fact]
         public void PCProgramLeavesTheLastStepOnTheInstrument()
         {
-            using (FormUnderTest t = new FormUnderTest(11))
+            using (FormUnderTest t = new FormUnderTest(11, sCulture: "de-DE"))
             {
                 CProgramData program = new CProgramData();
                 program.lProgramDataList.Add(new CProgramListData { fVValue = 2, fAValue = 0.5, fDelay = 0.01 });
@@ -51,14 +52,14 @@ namespace IT6800A.Tests
         [Fact]
         public void GoNGJudgesTheMeasuredValueAgainstItsLimits()
         {
-            using (FormUnderTest t = new FormUnderTest(12))
+            using (FormUnderTest t = new FormUnderTest(12, sCulture: "de-DE"))
             {
                 t.Show();
                 t.Click("btnOnLine_Click");
                 t.Click("btnGONGAdd_Click");
                 t.Click("btnGONGAdd_Click");
-                // Row 1 sets 1 V and passes between 0 and 10; row 2 sets 5 V against a 4 V max.
-                t.Cell("grdGONG", 1, 2).Value = 5;
+                // Row 1 sets 1 V and passes between 0 and 10; row 2 sets 5.5 V against a 4 V max.
+                t.Cell("grdGONG", 1, 2).Value = 5.5;
                 t.Cell("grdGONG", 1, 5).Value = 4;
                 t.Cell("grdGONG", 0, 7).Value = 0.7;
                 t.Cell("grdGONG", 1, 7).Value = 0.7;
@@ -74,7 +75,7 @@ namespace IT6800A.Tests
         [Fact]
         public void DownloadedListRunsOnTheInstrumentUntilStopped()
         {
-            using (FormUnderTest t = new FormUnderTest(13))
+            using (FormUnderTest t = new FormUnderTest(13, sCulture: "de-DE"))
             {
                 t.Click("btnOnLine_Click");
                 // In the Lower Range (30 V / 5 A) a step may take more than the HIGH range's 3 A.
