@@ -612,9 +612,9 @@ namespace IT6800A
 		}
 
 		/// <summary>
-		/// Returns false when either the remote-mode call or the *IDN? query returns 0. Both calls
-		/// always run, so the instrument is put in remote mode even when the query then fails. The
-		/// reply buffer is not read afterwards.
+		/// Returns false when either the remote-mode call or the *IDN? query returns 0 or throws.
+		/// Both calls run, so the instrument is put in remote mode even when the query then fails.
+		/// The reply buffer is not read afterwards.
 		/// </summary>
 		private bool IsCommunicationSuccess()
 		{
@@ -634,6 +634,7 @@ namespace IT6800A
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
+				flag = false;
 			}
 			return flag;
 		}

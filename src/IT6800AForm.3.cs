@@ -995,7 +995,8 @@ namespace IT6800A
         /// <summary>
         /// Only the start and stop columns are checked, against the voltage or current limits
         /// chosen by the row's mode in column 0. Step, delay and loop are not validated here. The
-        /// limits are those read at the last connect or range change.
+        /// limits are those read at the last connect or range change. Text that is not a number is
+        /// refused with the range message.
         /// </summary>
         private void grdScan_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -1013,8 +1014,7 @@ namespace IT6800A
                             e.Cancel = true;
                             return;
                         }
-                        fTemp = Convert.ToDouble(sTemp);
-                        if (fTemp > FcMaxMinValue.fMaxVoltage || fTemp < FcMaxMinValue.fMinVoltage)
+                        if (!double.TryParse(sTemp, out fTemp) || fTemp > FcMaxMinValue.fMaxVoltage || fTemp < FcMaxMinValue.fMinVoltage)
                         {
                             MessageBox.Show(FlanguageList["ValueRange"] + "[" + FcMaxMinValue.fMinVoltage + "-" + FcMaxMinValue.fMaxVoltage + "]");
                             e.Cancel = true;
@@ -1031,8 +1031,7 @@ namespace IT6800A
                                 e.Cancel = true;
                                 return;
                             }
-                            fTemp = Convert.ToDouble(sTemp);
-                            if (fTemp > FcMaxMinValue.fMaxCurrent || fTemp < FcMaxMinValue.fMinCurrent)
+                            if (!double.TryParse(sTemp, out fTemp) || fTemp > FcMaxMinValue.fMaxCurrent || fTemp < FcMaxMinValue.fMinCurrent)
                             {
                                 MessageBox.Show(FlanguageList["ValueRange"] + "[" + FcMaxMinValue.fMinCurrent + "-" + FcMaxMinValue.fMaxCurrent + "]");
                                 e.Cancel = true;
@@ -1087,7 +1086,7 @@ namespace IT6800A
         }
         /// <summary>
         /// Only column 2 is checked, against the limits for the mode in column 1. The other columns
-        /// pass unchecked.
+        /// pass unchecked. Text that is not a number is refused, as in grdScan_CellValidating.
         /// </summary>
         private void grdGONG_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -1104,8 +1103,7 @@ namespace IT6800A
                             e.Cancel = true;
                             return;
                         }
-                        fTemp = Convert.ToDouble(sTemp);
-                        if (fTemp > FcMaxMinValue.fMaxVoltage || fTemp < FcMaxMinValue.fMinVoltage)
+                        if (!double.TryParse(sTemp, out fTemp) || fTemp > FcMaxMinValue.fMaxVoltage || fTemp < FcMaxMinValue.fMinVoltage)
                         {
                             MessageBox.Show(FlanguageList["ValueRange"] + "[" + FcMaxMinValue.fMinVoltage + "-" + FcMaxMinValue.fMaxVoltage + "]");
                             e.Cancel = true;
@@ -1122,8 +1120,7 @@ namespace IT6800A
                                 e.Cancel = true;
                                 return;
                             }
-                            fTemp = Convert.ToDouble(sTemp);
-                            if (fTemp > FcMaxMinValue.fMaxCurrent || fTemp < FcMaxMinValue.fMinCurrent)
+                            if (!double.TryParse(sTemp, out fTemp) || fTemp > FcMaxMinValue.fMaxCurrent || fTemp < FcMaxMinValue.fMinCurrent)
                             {
                                 MessageBox.Show(FlanguageList["ValueRange"] + "[" + FcMaxMinValue.fMinCurrent + "-" + FcMaxMinValue.fMaxCurrent + "]");
                                 e.Cancel = true;

@@ -110,6 +110,31 @@ namespace IT6800A.Tests
             return int.Parse(Encoding.ASCII.GetString(myBuffer).Trim('\0'));
         }
 
+        /// <summary>
+        /// Calls a grid's CellValidating handler for row 0 as typing sText into iColumn does, closes
+        /// the message box it shows, and returns whether the edit was refused.
+        /// </summary>
+        public bool RefusesText(string sHandler, int iColumn, string sText)
+        {
+            DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(
+                typeof(DataGridViewCellValidatingEventArgs), Members, null, new object[] { iColumn, 0, sText }, null);
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms)
+                        if (box != Form)
+                        {
+                            box.Close();
+                            return;
+                        }
+                };
+                timer.Start();
+                Call(sHandler, null, e);
+            }
+            return e.Cancel;
+        }
+
         public DataGridViewCell Cell(string sGrid, int iRow, int iColumn)
         {
             return Get<DataGridView>(sGrid).Rows[iRow].Cells[iColumn];

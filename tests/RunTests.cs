@@ -32,6 +32,9 @@ namespace IT6800A.Tests
                 down.data.iLoop = 1;
                 t.Call("ScanThread", down);
                 Assert.Equal(0.1, t.Read("CURR?"));
+
+                t.Click("btnScanAdd_Click");
+                Assert.True(t.RefusesText("grdScan_CellValidating", 1, "abc"));
             }
         }
 
@@ -69,6 +72,7 @@ namespace IT6800A.Tests
                 t.Pump(() => btnGONGRun.ColorTable == eButtonColor.Office2007WithBackground);
                 Assert.Equal("PASS", t.Cell("grdGONG", 0, 8).Value);
                 Assert.Equal("NOPASS", t.Cell("grdGONG", 1, 8).Value);
+                Assert.True(t.RefusesText("grdGONG_CellValidating", 2, "abc"));
             }
         }
 
