@@ -64,6 +64,7 @@ namespace IT6800A
                     }
                 }
                 //量程
+                Array.Clear(cReadData, 0, cReadData.Length);
                 iWeRead = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "VOLT:Range?", cReadData);
                 if (iWeRead == 1)
                 {
@@ -210,6 +211,7 @@ namespace IT6800A
             }
             catch
             {
+                iWeRead = 0;
             }
 
             // The control ranges are applied from FcMaxMinValue even when some reads failed, using
@@ -219,7 +221,7 @@ namespace IT6800A
             CheckAndEditFormSetValue();
             FbFirstRun = false;
             // The result reflects only the last read attempted (CURR? when nothing throws), not
-            // the success of every read.
+            // the success of every read. A reply that fails to convert makes it false.
             return (iWeRead == 1);
         }
 

@@ -488,7 +488,7 @@ namespace IT6800A
             {
                 // The list is cleared before the grid is read, so an empty grid leaves no steps,
                 // while Mode and LoopCount keep their previous values. If a cell fails to convert,
-                // only the rows read before it are kept.
+                // the error is shown and only the rows read before it are kept.
                 FSetParamter.ProgramData.lProgramDataList.Clear();
 
                 if (grdProgram.Rows.Count == 0)
@@ -521,7 +521,10 @@ namespace IT6800A
                     FSetParamter.ProgramData.lProgramDataList.Add(data);
                 }
             }
-            catch { }
+            catch (Exception error)
+            {
+                MessageBox.Show(error.Message);
+            }
         }
         void RunPCProgram()
         {
@@ -958,11 +961,6 @@ namespace IT6800A
             {
                 XmlDocument doc = new XmlDocument();
 
-                // The existing file is deleted before the new document is saved. If the save then
-                // fails, the old settings are lost.
-                if (File.Exists(sFileName))
-                    File.Delete(sFileName);
-
                 XmlNode root = doc.CreateElement("ParamterData");
                 doc.AppendChild(root);
 
@@ -1029,7 +1027,12 @@ namespace IT6800A
                 }
                 root.AppendChild(nodeGONG);
 
-                doc.Save(sFileName);
+                // The document is written beside the old file first, so the old settings are
+                // replaced only once the new ones are saved.
+                doc.Save(sFileName + ".tmp");
+                if (File.Exists(sFileName))
+                    File.Delete(sFileName);
+                File.Move(sFileName + ".tmp", sFileName);
             }
             catch (Exception error)
             {
