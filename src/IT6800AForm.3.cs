@@ -568,7 +568,6 @@ namespace IT6800A
         private void SetKonbVoltageValue(double fvalue)
         {            
             FbFirstRun = true;
-            int iResult = 0;
             String sTemp = "";
             try
             {
@@ -576,7 +575,7 @@ namespace IT6800A
                 // The value is truncated first so that the F3 format cannot round it up. For
                 // example, 12.3456 is sent as "VOLT 12.345", not 12.346.
                 sTemp = string.Format(CultureInfo.InvariantCulture, "{0:F3}", GetFloatValueFromPrecision(fvalue, 4));
-                iResult = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + sTemp);
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "VOLT " + sTemp);
             }
             finally
             {
@@ -619,13 +618,12 @@ namespace IT6800A
             // This follows the same pattern as the voltage setter, with 4 decimals: 1.23456 is
             // sent as "CURR 1.2345".
             FbFirstRun = true;
-            int iResult = 0;
             String sTemp = "";
             try
             {
                 GlobalVariable.LockSession.WaitOne();
                 sTemp = string.Format(CultureInfo.InvariantCulture, "{0:F4}", GetFloatValueFromPrecision(fvalue, 5));
-                iResult = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + sTemp);
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR " + sTemp);
             }
             finally
             {
