@@ -48,58 +48,58 @@ namespace IT6800A
 				// A missing one yields null, the next call throws, and the catch only shows the
 				// message. Sections handled before that point stay as loaded, so a file can
 				// replace the hotkeys and scan table yet leave the old program and test tables.
-				XmlNode documentElement = xmlDocument.SelectSingleNode("ParamterData");
-				XmlNode xmlNode = documentElement.SelectSingleNode("HotKey");
-				XmlNode xmlNode2 = xmlNode.SelectSingleNode("V");
-				XmlNodeList childNodes = xmlNode2.ChildNodes;
+				XmlNode root = xmlDocument.SelectSingleNode("ParamterData");
+				XmlNode nodeHotKey = root.SelectSingleNode("HotKey");
+				XmlNode nodeValues = nodeHotKey.SelectSingleNode("V");
+				XmlNodeList childNodes = nodeValues.ChildNodes;
 				// The index advances only for non-empty Value attributes, so an empty entry leaves
 				// no gap. The next value moves into that slot, and trailing slots keep their
 				// previous values.
-				int num = 0;
-				foreach (XmlNode xmlNode3 in childNodes)
+				int iIndex = 0;
+				foreach (XmlNode node in childNodes)
 				{
 					// Each child is cast to XmlElement, so a comment inside a section throws
 					// InvalidCastException and ends the whole load there.
-					XmlElement xmlElement = (XmlElement)xmlNode3;
-					string attribute = xmlElement.GetAttribute("Value");
+					XmlElement element = (XmlElement)node;
+					string attribute = element.GetAttribute("Value");
 					if (attribute != "")
 					{
-						double num2 = Convert.ToDouble(attribute);
-						if (num2 > this.FcMaxMinValue.fMaxVoltage)
+						double fValue = Convert.ToDouble(attribute);
+						if (fValue > this.FcMaxMinValue.fMaxVoltage)
 						{
-							this.FSetParamter.fHotKeyV[num++] = this.FcMaxMinValue.fMaxVoltage;
+							this.FSetParamter.fHotKeyV[iIndex++] = this.FcMaxMinValue.fMaxVoltage;
 						}
-						else if (num2 < this.FcMaxMinValue.fMinVoltage)
+						else if (fValue < this.FcMaxMinValue.fMinVoltage)
 						{
-							this.FSetParamter.fHotKeyV[num++] = this.FcMaxMinValue.fMinVoltage;
+							this.FSetParamter.fHotKeyV[iIndex++] = this.FcMaxMinValue.fMinVoltage;
 						}
 						else
 						{
-							this.FSetParamter.fHotKeyV[num++] = num2;
+							this.FSetParamter.fHotKeyV[iIndex++] = fValue;
 						}
 					}
 				}
-				xmlNode2 = xmlNode.SelectSingleNode("A");
-				childNodes = xmlNode2.ChildNodes;
-				num = 0;
-				foreach (XmlNode xmlNode3 in childNodes)
+				nodeValues = nodeHotKey.SelectSingleNode("A");
+				childNodes = nodeValues.ChildNodes;
+				iIndex = 0;
+				foreach (XmlNode node in childNodes)
 				{
-					XmlElement xmlElement = (XmlElement)xmlNode3;
-					string attribute = xmlElement.GetAttribute("Value");
+					XmlElement element = (XmlElement)node;
+					string attribute = element.GetAttribute("Value");
 					if (attribute != "")
 					{
-						double num2 = Convert.ToDouble(attribute);
-						if (num2 > this.FcMaxMinValue.fMaxCurrent)
+						double fValue = Convert.ToDouble(attribute);
+						if (fValue > this.FcMaxMinValue.fMaxCurrent)
 						{
-							this.FSetParamter.fHotKeyA[num++] = this.FcMaxMinValue.fMaxCurrent;
+							this.FSetParamter.fHotKeyA[iIndex++] = this.FcMaxMinValue.fMaxCurrent;
 						}
-						else if (num2 < this.FcMaxMinValue.fMinCurrent)
+						else if (fValue < this.FcMaxMinValue.fMinCurrent)
 						{
-							this.FSetParamter.fHotKeyA[num++] = this.FcMaxMinValue.fMinCurrent;
+							this.FSetParamter.fHotKeyA[iIndex++] = this.FcMaxMinValue.fMinCurrent;
 						}
 						else
 						{
-							this.FSetParamter.fHotKeyA[num++] = num2;
+							this.FSetParamter.fHotKeyA[iIndex++] = fValue;
 						}
 					}
 				}
@@ -124,39 +124,37 @@ namespace IT6800A
 					{
 						this.FSetParamter.fHotKeyA[i] = this.FcMaxMinValue.fMinCurrent;
 					}
-					string text = string.Format("{0:F3}V/{1:F4}A", this.FSetParamter.fHotKeyV[i], this.FSetParamter.fHotKeyA[i]);
-					int num2 = i;
-					switch (num2)
+					string sHotKeyText = string.Format("{0:F3}V/{1:F4}A", this.FSetParamter.fHotKeyV[i], this.FSetParamter.fHotKeyA[i]);
+					switch (i)
 					{
 					case 0:
-						this.btnHotKey1.Text = text;
+						this.btnHotKey1.Text = sHotKeyText;
 						break;
 					case 1:
-						this.btnHotKey2.Text = text;
+						this.btnHotKey2.Text = sHotKeyText;
 						break;
 					case 2:
-						this.btnHotKey3.Text = text;
+						this.btnHotKey3.Text = sHotKeyText;
 						break;
 					case 3:
-						this.btnHotKey4.Text = text;
+						this.btnHotKey4.Text = sHotKeyText;
 						break;
 					}
 				}
-				XmlNode xmlNode4 = documentElement.SelectSingleNode("Scan");
-				childNodes = xmlNode4.ChildNodes;
-				num = 0;
+				XmlNode nodeScan = root.SelectSingleNode("Scan");
+				childNodes = nodeScan.ChildNodes;
 				this.FSetParamter.lScanDataList.Clear();
 				this.grdScan.Rows.Clear();
-				foreach (XmlNode xmlNode5 in childNodes)
+				foreach (XmlNode node in childNodes)
 				{
 					CScanData cScanData = new CScanData();
-					XmlElement xmlElement = (XmlElement)xmlNode5;
-					string attribute = xmlElement.GetAttribute("Type");
+					XmlElement element = (XmlElement)node;
+					string attribute = element.GetAttribute("Type");
 					if (attribute != "")
 					{
 						cScanData.sType = attribute;
 					}
-					attribute = xmlElement.GetAttribute("Start");
+					attribute = element.GetAttribute("Start");
 					if (attribute != "")
 					{
 						// Type is read before Start and Stop because it picks the range. "V" in
@@ -164,85 +162,85 @@ namespace IT6800A
 						// Example: Type "v", Start 40 and a 30 V maximum give 30.
 						if (cScanData.sType.ToUpper() == "V")
 						{
-							double num2 = Convert.ToDouble(attribute);
-							if (num2 > this.FcMaxMinValue.fMaxVoltage)
+							double fValue = Convert.ToDouble(attribute);
+							if (fValue > this.FcMaxMinValue.fMaxVoltage)
 							{
 								cScanData.fStart = this.FcMaxMinValue.fMaxVoltage;
 							}
-							else if (num2 < this.FcMaxMinValue.fMinVoltage)
+							else if (fValue < this.FcMaxMinValue.fMinVoltage)
 							{
 								cScanData.fStart = this.FcMaxMinValue.fMinVoltage;
 							}
 							else
 							{
-								cScanData.fStart = num2;
+								cScanData.fStart = fValue;
 							}
 						}
 						else
 						{
-							double num2 = Convert.ToDouble(attribute);
-							if (num2 > this.FcMaxMinValue.fMaxCurrent)
+							double fValue = Convert.ToDouble(attribute);
+							if (fValue > this.FcMaxMinValue.fMaxCurrent)
 							{
 								cScanData.fStart = this.FcMaxMinValue.fMaxCurrent;
 							}
-							else if (num2 < this.FcMaxMinValue.fMinCurrent)
+							else if (fValue < this.FcMaxMinValue.fMinCurrent)
 							{
 								cScanData.fStart = this.FcMaxMinValue.fMinCurrent;
 							}
 							else
 							{
-								cScanData.fStart = num2;
+								cScanData.fStart = fValue;
 							}
 						}
 					}
-					attribute = xmlElement.GetAttribute("Stop");
+					attribute = element.GetAttribute("Stop");
 					if (attribute != "")
 					{
 						if (cScanData.sType.ToUpper() == "V")
 						{
-							double num2 = Convert.ToDouble(attribute);
-							if (num2 > this.FcMaxMinValue.fMaxVoltage)
+							double fValue = Convert.ToDouble(attribute);
+							if (fValue > this.FcMaxMinValue.fMaxVoltage)
 							{
 								cScanData.fStop = this.FcMaxMinValue.fMaxVoltage;
 							}
-							else if (num2 < this.FcMaxMinValue.fMinVoltage)
+							else if (fValue < this.FcMaxMinValue.fMinVoltage)
 							{
 								cScanData.fStop = this.FcMaxMinValue.fMinVoltage;
 							}
 							else
 							{
-								cScanData.fStop = num2;
+								cScanData.fStop = fValue;
 							}
 						}
 						else
 						{
-							double num2 = Convert.ToDouble(attribute);
-							if (num2 > this.FcMaxMinValue.fMaxCurrent)
+							double fValue = Convert.ToDouble(attribute);
+							if (fValue > this.FcMaxMinValue.fMaxCurrent)
 							{
 								cScanData.fStop = this.FcMaxMinValue.fMaxCurrent;
 							}
-							else if (num2 < this.FcMaxMinValue.fMinCurrent)
+							else if (fValue < this.FcMaxMinValue.fMinCurrent)
 							{
 								cScanData.fStop = this.FcMaxMinValue.fMinCurrent;
 							}
 							else
 							{
-								cScanData.fStop = num2;
+								cScanData.fStop = fValue;
 							}
 						}
 					}
 					// Step, Delay and Loop are taken as written, with no range check.
-					attribute = xmlElement.GetAttribute("Step");
+					attribute = element.GetAttribute("Step");
 					if (attribute != "")
 					{
 						cScanData.fStep = Convert.ToDouble(attribute);
 					}
-					attribute = xmlElement.GetAttribute("Delay");
+					attribute = element.GetAttribute("Delay");
 					if (attribute != "")
 					{
 						cScanData.fDelay = Convert.ToDouble(attribute);
 					}
-					attribute = xmlElement.GetAttribute("Loop");
+					attribute = element.GetAttribute("Loop");
 					if (attribute != "")
 					{
 						cScanData.iLoop = Convert.ToInt32(attribute);
@@ -250,22 +248,22 @@ namespace IT6800A
 					// The grid row and the list entry are added in the same iteration, so row n of
 					// grdScan describes lScanDataList[n]. Both were cleared first to keep that
 					// pairing.
-					int num3 = this.grdScan.Rows.Add();
-					this.grdScan.Rows[num3].Cells[0].Value = cScanData.sType;
-					this.grdScan.Rows[num3].Cells[1].Value = cScanData.fStart.ToString();
-					this.grdScan.Rows[num3].Cells[2].Value = cScanData.fStop.ToString();
-					this.grdScan.Rows[num3].Cells[3].Value = cScanData.fStep.ToString();
-					this.grdScan.Rows[num3].Cells[4].Value = cScanData.fDelay.ToString();
-					this.grdScan.Rows[num3].Cells[5].Value = cScanData.iLoop.ToString();
+					int iRow = this.grdScan.Rows.Add();
+					this.grdScan.Rows[iRow].Cells[0].Value = cScanData.sType;
+					this.grdScan.Rows[iRow].Cells[1].Value = cScanData.fStart.ToString();
+					this.grdScan.Rows[iRow].Cells[2].Value = cScanData.fStop.ToString();
+					this.grdScan.Rows[iRow].Cells[3].Value = cScanData.fStep.ToString();
+					this.grdScan.Rows[iRow].Cells[4].Value = cScanData.fDelay.ToString();
+					this.grdScan.Rows[iRow].Cells[5].Value = cScanData.iLoop.ToString();
 					this.FSetParamter.lScanDataList.Add(cScanData);
 				}
-				XmlNode xmlNode6 = documentElement.SelectSingleNode("Program");
+				XmlElement nodeProgram = (XmlElement)root.SelectSingleNode("Program");
 				// Mode 0, 1 and 2 select the Once, Repeat and Custom buttons. Any other number is
 				// stored but leaves the radio buttons as they were.
-				string attribute2 = ((XmlElement)xmlNode6).GetAttribute("Mode");
-				if (attribute2 != "")
+				string programAttribute = nodeProgram.GetAttribute("Mode");
+				if (programAttribute != "")
 				{
-					this.FSetParamter.ProgramData.iMode = Convert.ToInt32(attribute2);
+					this.FSetParamter.ProgramData.iMode = Convert.ToInt32(programAttribute);
 					switch (this.FSetParamter.ProgramData.iMode)
 					{
 					case 0:
@@ -279,148 +277,147 @@ namespace IT6800A
 						break;
 					}
 				}
-				attribute2 = ((XmlElement)xmlNode6).GetAttribute("LoopCount");
-				if (attribute2 != "")
+				programAttribute = nodeProgram.GetAttribute("LoopCount");
+				if (programAttribute != "")
 				{
-					this.FSetParamter.ProgramData.iLoopCount = Convert.ToInt32(attribute2);
+					this.FSetParamter.ProgramData.iLoopCount = Convert.ToInt32(programAttribute);
 					this.edtRunTimes.Value = this.FSetParamter.ProgramData.iLoopCount;
 				}
-				childNodes = xmlNode6.ChildNodes;
+				childNodes = nodeProgram.ChildNodes;
 				this.FSetParamter.ProgramData.lProgramDataList.Clear();
 				this.grdProgram.Rows.Clear();
-				foreach (XmlNode xmlNode7 in childNodes)
+				foreach (XmlNode node in childNodes)
 				{
 					CProgramListData cProgramListData = new CProgramListData();
-					XmlElement xmlElement2 = (XmlElement)xmlNode7;
-					attribute2 = xmlElement2.GetAttribute("VValue");
-					if (attribute2 != "")
+					XmlElement element = (XmlElement)node;
+					programAttribute = element.GetAttribute("VValue");
+					if (programAttribute != "")
 					{
-						double num2 = Convert.ToDouble(attribute2);
-						if (num2 > this.FcMaxMinValue.fMaxVoltage)
+						double fValue = Convert.ToDouble(programAttribute);
+						if (fValue > this.FcMaxMinValue.fMaxVoltage)
 						{
 							cProgramListData.fVValue = this.FcMaxMinValue.fMaxVoltage;
 						}
-						else if (num2 < this.FcMaxMinValue.fMinVoltage)
+						else if (fValue < this.FcMaxMinValue.fMinVoltage)
 						{
 							cProgramListData.fVValue = this.FcMaxMinValue.fMinVoltage;
 						}
 						else
 						{
-							cProgramListData.fVValue = num2;
+							cProgramListData.fVValue = fValue;
 						}
 					}
-					attribute2 = xmlElement2.GetAttribute("AValue");
-					if (attribute2 != "")
+					programAttribute = element.GetAttribute("AValue");
+					if (programAttribute != "")
 					{
-						double num2 = Convert.ToDouble(attribute2);
-						if (num2 > this.FcMaxMinValue.fMaxCurrent)
+						double fValue = Convert.ToDouble(programAttribute);
+						if (fValue > this.FcMaxMinValue.fMaxCurrent)
 						{
 							cProgramListData.fAValue = this.FcMaxMinValue.fMaxCurrent;
 						}
-						else if (num2 < this.FcMaxMinValue.fMinCurrent)
+						else if (fValue < this.FcMaxMinValue.fMinCurrent)
 						{
 							cProgramListData.fAValue = this.FcMaxMinValue.fMinCurrent;
 						}
 						else
 						{
-							cProgramListData.fAValue = num2;
+							cProgramListData.fAValue = fValue;
 						}
 					}
-					attribute2 = xmlElement2.GetAttribute("Delay");
-					if (attribute2 != "")
+					programAttribute = element.GetAttribute("Delay");
+					if (programAttribute != "")
 					{
-						cProgramListData.fDelay = Convert.ToDouble(attribute2);
+						cProgramListData.fDelay = Convert.ToDouble(programAttribute);
 					}
 					// The step column, cell 0, is not filled here.
-					int num3 = this.grdProgram.Rows.Add();
-					this.grdProgram.Rows[num3].Cells[1].Value = cProgramListData.fVValue.ToString();
-					this.grdProgram.Rows[num3].Cells[2].Value = cProgramListData.fAValue.ToString();
-					this.grdProgram.Rows[num3].Cells[3].Value = cProgramListData.fDelay.ToString();
+					int iRow = this.grdProgram.Rows.Add();
+					this.grdProgram.Rows[iRow].Cells[1].Value = cProgramListData.fVValue.ToString();
+					this.grdProgram.Rows[iRow].Cells[2].Value = cProgramListData.fAValue.ToString();
+					this.grdProgram.Rows[iRow].Cells[3].Value = cProgramListData.fDelay.ToString();
 					this.FSetParamter.ProgramData.lProgramDataList.Add(cProgramListData);
 				}
 				// Runs once, after every row is in both the list and the grid.
 				this.SortProgram();
 				this.grdGONG.Rows.Clear();
-				XmlNode xmlNode8 = documentElement.SelectSingleNode("GONG");
-				childNodes = xmlNode8.ChildNodes;
+				XmlNode nodeGONG = root.SelectSingleNode("GONG");
+				childNodes = nodeGONG.ChildNodes;
 				this.FSetParamter.lGoNGDataList.Clear();
-				this.grdGONG.Rows.Clear();
-				foreach (XmlNode xmlNode9 in childNodes)
+				foreach (XmlNode node in childNodes)
 				{
-					CGONGData cgongData = new CGONGData();
-					XmlElement xmlElement3 = (XmlElement)xmlNode9;
-					string attribute3 = xmlElement3.GetAttribute("Mode");
-					if (attribute3 != "")
+					CGONGData cGONGData = new CGONGData();
+					XmlElement element = (XmlElement)node;
+					string attribute = element.GetAttribute("Mode");
+					if (attribute != "")
 					{
-						cgongData.sMode = attribute3;
+						cGONGData.sMode = attribute;
 					}
-					attribute3 = xmlElement3.GetAttribute("Setting");
-					if (attribute3 != "")
+					attribute = element.GetAttribute("Setting");
+					if (attribute != "")
 					{
-						double num2 = Convert.ToDouble(attribute3);
+						double fValue = Convert.ToDouble(attribute);
 						// Setting is clamped by Mode, just as Start and Stop follow Type in the
 						// scan table. Max and Min are stored unclamped here and only checked by
 						// CheckAndEditFormSetValue.
-						if (cgongData.sMode.ToUpper() == "V")
+						if (cGONGData.sMode.ToUpper() == "V")
 						{
-							if (num2 > this.FcMaxMinValue.fMaxVoltage)
+							if (fValue > this.FcMaxMinValue.fMaxVoltage)
 							{
-								cgongData.fSetting = this.FcMaxMinValue.fMaxVoltage;
+								cGONGData.fSetting = this.FcMaxMinValue.fMaxVoltage;
 							}
-							else if (num2 < this.FcMaxMinValue.fMinVoltage)
+							else if (fValue < this.FcMaxMinValue.fMinVoltage)
 							{
-								cgongData.fSetting = this.FcMaxMinValue.fMinVoltage;
+								cGONGData.fSetting = this.FcMaxMinValue.fMinVoltage;
 							}
 							else
 							{
-								cgongData.fSetting = num2;
+								cGONGData.fSetting = fValue;
 							}
 						}
-						else if (num2 > this.FcMaxMinValue.fMaxCurrent)
+						else if (fValue > this.FcMaxMinValue.fMaxCurrent)
 						{
-							cgongData.fSetting = this.FcMaxMinValue.fMaxCurrent;
+							cGONGData.fSetting = this.FcMaxMinValue.fMaxCurrent;
 						}
-						else if (num2 < this.FcMaxMinValue.fMinCurrent)
+						else if (fValue < this.FcMaxMinValue.fMinCurrent)
 						{
-							cgongData.fSetting = this.FcMaxMinValue.fMinCurrent;
+							cGONGData.fSetting = this.FcMaxMinValue.fMinCurrent;
 						}
 						else
 						{
-							cgongData.fSetting = num2;
+							cGONGData.fSetting = fValue;
 						}
 					}
-					string attribute4 = xmlElement3.GetAttribute("Type");
-					if (attribute4 != "")
+					attribute = element.GetAttribute("Type");
+					if (attribute != "")
 					{
-						cgongData.sType = attribute4;
+						cGONGData.sType = attribute;
 					}
-					attribute4 = xmlElement3.GetAttribute("Max");
-					if (attribute4 != "")
+					attribute = element.GetAttribute("Max");
+					if (attribute != "")
 					{
-						cgongData.fMax = Convert.ToDouble(attribute4);
+						cGONGData.fMax = Convert.ToDouble(attribute);
 					}
-					attribute4 = xmlElement3.GetAttribute("Min");
-					if (attribute4 != "")
+					attribute = element.GetAttribute("Min");
+					if (attribute != "")
 					{
-						cgongData.fMin = Convert.ToDouble(attribute4);
+						cGONGData.fMin = Convert.ToDouble(attribute);
 					}
-					attribute4 = xmlElement3.GetAttribute("Delay");
-					if (attribute4 != "")
+					attribute = element.GetAttribute("Delay");
+					if (attribute != "")
 					{
-						cgongData.fDelay = Convert.ToDouble(attribute4);
+						cGONGData.fDelay = Convert.ToDouble(attribute);
 					}
-					int num3 = this.grdGONG.Rows.Add();
-					this.grdGONG.Rows[num3].Cells[1].Value = cgongData.sMode;
-					this.grdGONG.Rows[num3].Cells[2].Value = cgongData.fSetting.ToString();
+					int iRow = this.grdGONG.Rows.Add();
+					this.grdGONG.Rows[iRow].Cells[1].Value = cGONGData.sMode;
+					this.grdGONG.Rows[iRow].Cells[2].Value = cGONGData.fSetting.ToString();
 					// Every loaded row starts with a measured value of 0 and an empty pass cell,
 					// so results from an earlier run are not carried over.
-					this.grdGONG.Rows[num3].Cells[3].Value = 0;
-					this.grdGONG.Rows[num3].Cells[4].Value = cgongData.sType;
-					this.grdGONG.Rows[num3].Cells[5].Value = cgongData.fMax;
-					this.grdGONG.Rows[num3].Cells[6].Value = cgongData.fMin;
-					this.grdGONG.Rows[num3].Cells[7].Value = cgongData.fDelay;
-					this.grdGONG.Rows[num3].Cells[8].Value = "";
-					this.FSetParamter.lGoNGDataList.Add(cgongData);
+					this.grdGONG.Rows[iRow].Cells[3].Value = 0;
+					this.grdGONG.Rows[iRow].Cells[4].Value = cGONGData.sType;
+					this.grdGONG.Rows[iRow].Cells[5].Value = cGONGData.fMax;
+					this.grdGONG.Rows[iRow].Cells[6].Value = cGONGData.fMin;
+					this.grdGONG.Rows[iRow].Cells[7].Value = cGONGData.fDelay;
+					this.grdGONG.Rows[iRow].Cells[8].Value = "";
+					this.FSetParamter.lGoNGDataList.Add(cGONGData);
 				}
 				this.SortGoNG();
 			}
@@ -465,13 +462,13 @@ namespace IT6800A
 			{
 				// The language file is looked up under Config beside the executable, not in the
 				// working directory.
-				string text = Application.StartupPath + "\\Config\\Language.xml";
-				if (!File.Exists(text))
+				string sFileName = Application.StartupPath + "\\Config\\Language.xml";
+				if (!File.Exists(sFileName))
 				{
 					MessageBox.Show("Language.xml isn't Exists!");
 					return;
 				}
-				this.FlanguageList = this.ReadUILanguage(text, sLanguage);
+				this.FlanguageList = this.ReadUILanguage(sFileName, sLanguage);
 				if (this.FlanguageList != null)
 				{
 					this.btnOnLine.Text = this.FlanguageList["OnLine"];
@@ -594,9 +591,9 @@ namespace IT6800A
 			this.FsDecimalPoint = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
 			StringBuilder stringBuilder = new StringBuilder(255);
 			IT6800AForm.GetLocaleInfo(2048, 12, stringBuilder, 255);
-			string text = stringBuilder.ToString();
+			string sListSeparator = stringBuilder.ToString();
 			// Only the first character of the returned string is kept as the CSV delimiter.
-			this.FsCSV = text[0];
+			this.FsCSV = sListSeparator[0];
 		}
 
 		/// <summary>
@@ -618,25 +615,25 @@ namespace IT6800A
 		/// </summary>
 		private bool IsCommunicationSuccess()
 		{
-			bool flag = true;
+			bool bSuccess = true;
 			try
 			{
-				byte[] array = new byte[255];
+				byte[] cReadData = new byte[255];
 				if (IteVirtualLayerClass.ItePow_RemoteMode(this.FiHardwareAddr) == 0)
 				{
-					flag = false;
+					bSuccess = false;
 				}
-				if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "*IDN?", array) == 0)
+				if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "*IDN?", cReadData) == 0)
 				{
-					flag = false;
+					bSuccess = false;
 				}
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				flag = false;
+				bSuccess = false;
 			}
-			return flag;
+			return bSuccess;
 		}
 
 		/// <summary>
@@ -645,8 +642,8 @@ namespace IT6800A
 		/// </summary>
 		private void CheckAndEditFormSetValue()
 		{
-			string text = "";
-			double num = 0.0;
+			string sValue = "";
+			double fValue = 0.0;
 			// Any exception, such as a cell whose Value is null or text that is not a number,
 			// lands in the empty catch and ends the pass, so later rows stay unchecked.
 			try
@@ -669,21 +666,20 @@ namespace IT6800A
 					{
 						this.FSetParamter.fHotKeyA[i] = this.FcMaxMinValue.fMinCurrent;
 					}
-					string text2 = string.Format("{0:F3}V/{1:F4}A", this.FSetParamter.fHotKeyV[i], this.FSetParamter.fHotKeyA[i]);
-					int num2 = i;
-					switch (num2)
+					string sHotKeyText = string.Format("{0:F3}V/{1:F4}A", this.FSetParamter.fHotKeyV[i], this.FSetParamter.fHotKeyA[i]);
+					switch (i)
 					{
 					case 0:
-						this.btnHotKey1.Text = text2;
+						this.btnHotKey1.Text = sHotKeyText;
 						break;
 					case 1:
-						this.btnHotKey2.Text = text2;
+						this.btnHotKey2.Text = sHotKeyText;
 						break;
 					case 2:
-						this.btnHotKey3.Text = text2;
+						this.btnHotKey3.Text = sHotKeyText;
 						break;
 					case 3:
-						this.btnHotKey4.Text = text2;
+						this.btnHotKey4.Text = sHotKeyText;
 						break;
 					}
 				}
@@ -691,63 +687,63 @@ namespace IT6800A
 				{
 					for (int i = 0; i < this.grdScan.RowCount; i++)
 					{
-						string text3 = this.grdScan.Rows[i].Cells[0].Value.ToString();
+						string sScanType = this.grdScan.Rows[i].Cells[0].Value.ToString();
 						// The type compare here is exact and case-sensitive, unlike the load path,
 						// which uses ToUpper. Rows holding "v", "i" or any other text are not
 						// clamped.
-						if (text3 == "I")
+						if (sScanType == "I")
 						{
-							text = this.grdScan.Rows[i].Cells[1].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdScan.Rows[i].Cells[1].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxCurrent)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxCurrent)
 								{
 									this.grdScan.Rows[i].Cells[1].Value = this.FcMaxMinValue.fMaxCurrent;
 								}
-								else if (num < this.FcMaxMinValue.fMinCurrent)
+								else if (fValue < this.FcMaxMinValue.fMinCurrent)
 								{
 									this.grdScan.Rows[i].Cells[1].Value = this.FcMaxMinValue.fMinCurrent;
 								}
 							}
-							text = this.grdScan.Rows[i].Cells[2].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdScan.Rows[i].Cells[2].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxCurrent)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxCurrent)
 								{
 									this.grdScan.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMaxCurrent;
 								}
-								else if (num < this.FcMaxMinValue.fMinCurrent)
+								else if (fValue < this.FcMaxMinValue.fMinCurrent)
 								{
 									this.grdScan.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMinCurrent;
 								}
 							}
 						}
-						else if (text3 == "V")
+						else if (sScanType == "V")
 						{
-							text = this.grdScan.Rows[i].Cells[1].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdScan.Rows[i].Cells[1].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxVoltage)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxVoltage)
 								{
 									this.grdScan.Rows[i].Cells[1].Value = this.FcMaxMinValue.fMaxVoltage;
 								}
-								else if (num < this.FcMaxMinValue.fMinVoltage)
+								else if (fValue < this.FcMaxMinValue.fMinVoltage)
 								{
 									this.grdScan.Rows[i].Cells[1].Value = this.FcMaxMinValue.fMinVoltage;
 								}
 							}
-							text = this.grdScan.Rows[i].Cells[2].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdScan.Rows[i].Cells[2].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxVoltage)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxVoltage)
 								{
 									this.grdScan.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMaxVoltage;
 								}
-								else if (num < this.FcMaxMinValue.fMinVoltage)
+								else if (fValue < this.FcMaxMinValue.fMinVoltage)
 								{
 									this.grdScan.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMinVoltage;
 								}
@@ -759,28 +755,28 @@ namespace IT6800A
 				{
 					for (int i = 0; i < this.grdProgram.RowCount; i++)
 					{
-						text = this.grdProgram.Rows[i].Cells[1].Value.ToString().Trim();
-						if (text != "")
+						sValue = this.grdProgram.Rows[i].Cells[1].Value.ToString().Trim();
+						if (sValue != "")
 						{
-							num = Convert.ToDouble(text);
-							if (num > this.FcMaxMinValue.fMaxVoltage)
+							fValue = Convert.ToDouble(sValue);
+							if (fValue > this.FcMaxMinValue.fMaxVoltage)
 							{
 								this.grdProgram.Rows[i].Cells[1].Value = this.FcMaxMinValue.fMaxVoltage;
 							}
-							else if (num < this.FcMaxMinValue.fMinVoltage)
+							else if (fValue < this.FcMaxMinValue.fMinVoltage)
 							{
 								this.grdProgram.Rows[i].Cells[1].Value = this.FcMaxMinValue.fMinVoltage;
 							}
 						}
-						text = this.grdProgram.Rows[i].Cells[2].Value.ToString().Trim();
-						if (text != "")
+						sValue = this.grdProgram.Rows[i].Cells[2].Value.ToString().Trim();
+						if (sValue != "")
 						{
-							num = Convert.ToDouble(text);
-							if (num > this.FcMaxMinValue.fMaxCurrent)
+							fValue = Convert.ToDouble(sValue);
+							if (fValue > this.FcMaxMinValue.fMaxCurrent)
 							{
 								this.grdProgram.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMaxCurrent;
 							}
-							else if (num < this.FcMaxMinValue.fMinCurrent)
+							else if (fValue < this.FcMaxMinValue.fMinCurrent)
 							{
 								this.grdProgram.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMinCurrent;
 							}
@@ -791,34 +787,34 @@ namespace IT6800A
 				{
 					for (int i = 0; i < this.grdGONG.RowCount; i++)
 					{
-						string text4 = this.grdGONG.Rows[i].Cells[1].Value.ToString();
-						if (text4 == "I")
+						string sMode = this.grdGONG.Rows[i].Cells[1].Value.ToString();
+						if (sMode == "I")
 						{
-							text = this.grdGONG.Rows[i].Cells[2].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdGONG.Rows[i].Cells[2].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxCurrent)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxCurrent)
 								{
 									this.grdGONG.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMaxCurrent;
 								}
-								else if (num < this.FcMaxMinValue.fMinCurrent)
+								else if (fValue < this.FcMaxMinValue.fMinCurrent)
 								{
 									this.grdGONG.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMinCurrent;
 								}
 							}
 						}
-						else if (text4 == "V")
+						else if (sMode == "V")
 						{
-							text = this.grdGONG.Rows[i].Cells[2].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdGONG.Rows[i].Cells[2].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxVoltage)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxVoltage)
 								{
 									this.grdGONG.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMaxVoltage;
 								}
-								else if (num < this.FcMaxMinValue.fMinVoltage)
+								else if (fValue < this.FcMaxMinValue.fMinVoltage)
 								{
 									this.grdGONG.Rows[i].Cells[2].Value = this.FcMaxMinValue.fMinVoltage;
 								}
@@ -826,60 +822,60 @@ namespace IT6800A
 						}
 						// Max and Min follow the Type column, not Mode, so one row can set a
 						// voltage and judge a current.
-						text4 = this.grdGONG.Rows[i].Cells[4].Value.ToString();
-						if (text4 == "I")
+						string sType = this.grdGONG.Rows[i].Cells[4].Value.ToString();
+						if (sType == "I")
 						{
-							text = this.grdGONG.Rows[i].Cells[5].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdGONG.Rows[i].Cells[5].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxCurrent)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxCurrent)
 								{
 									this.grdGONG.Rows[i].Cells[5].Value = this.FcMaxMinValue.fMaxCurrent;
 								}
-								else if (num < this.FcMaxMinValue.fMinCurrent)
+								else if (fValue < this.FcMaxMinValue.fMinCurrent)
 								{
 									this.grdGONG.Rows[i].Cells[5].Value = this.FcMaxMinValue.fMinCurrent;
 								}
 							}
-							text = this.grdGONG.Rows[i].Cells[6].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdGONG.Rows[i].Cells[6].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxCurrent)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxCurrent)
 								{
 									this.grdGONG.Rows[i].Cells[6].Value = this.FcMaxMinValue.fMaxCurrent;
 								}
-								else if (num < this.FcMaxMinValue.fMinCurrent)
+								else if (fValue < this.FcMaxMinValue.fMinCurrent)
 								{
 									this.grdGONG.Rows[i].Cells[6].Value = this.FcMaxMinValue.fMinCurrent;
 								}
 							}
 						}
-						else if (text4 == "V")
+						else if (sType == "V")
 						{
-							text = this.grdGONG.Rows[i].Cells[5].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdGONG.Rows[i].Cells[5].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxVoltage)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxVoltage)
 								{
 									this.grdGONG.Rows[i].Cells[5].Value = this.FcMaxMinValue.fMaxVoltage;
 								}
-								else if (num < this.FcMaxMinValue.fMinVoltage)
+								else if (fValue < this.FcMaxMinValue.fMinVoltage)
 								{
 									this.grdGONG.Rows[i].Cells[5].Value = this.FcMaxMinValue.fMinVoltage;
 								}
 							}
-							text = this.grdGONG.Rows[i].Cells[6].Value.ToString().Trim();
-							if (text != "")
+							sValue = this.grdGONG.Rows[i].Cells[6].Value.ToString().Trim();
+							if (sValue != "")
 							{
-								num = Convert.ToDouble(text);
-								if (num > this.FcMaxMinValue.fMaxVoltage)
+								fValue = Convert.ToDouble(sValue);
+								if (fValue > this.FcMaxMinValue.fMaxVoltage)
 								{
 									this.grdGONG.Rows[i].Cells[6].Value = this.FcMaxMinValue.fMaxVoltage;
 								}
-								else if (num < this.FcMaxMinValue.fMinVoltage)
+								else if (fValue < this.FcMaxMinValue.fMinVoltage)
 								{
 									this.grdGONG.Rows[i].Cells[6].Value = this.FcMaxMinValue.fMinVoltage;
 								}
