@@ -557,27 +557,26 @@ namespace IT6800A
         /// </summary>
         bool SetListData()
         {
-            int MAX_VOLT, curIf;
-            String String_List;
+            int iRepeatCount, iStepCount;
+            String sValue;
 
-            MAX_VOLT = 1;
             try
             {
                 if (rdbRunTimesOnce.Checked == true)
                 {
-                    MAX_VOLT = 1;
+                    iRepeatCount = 1;
                 }
                 else if (rdbRunTimesRepeat.Checked == true)
                 {
-                    MAX_VOLT = 65535;
+                    iRepeatCount = 65535;
                 }
                 else
                 {
-                    MAX_VOLT = edtRunTimes.Value;
+                    iRepeatCount = edtRunTimes.Value;
                 }
 
                 GlobalVariable.LockSession.WaitOne();
-                if (IteVirtualLayerClass.ItePow_SetListRepeat(FiHardwareAddr, MAX_VOLT.ToString()) == 0)
+                if (IteVirtualLayerClass.ItePow_SetListRepeat(FiHardwareAddr, iRepeatCount.ToString()) == 0)
                 {
                     return false;
                 }
@@ -587,12 +586,12 @@ namespace IT6800A
             finally { GlobalVariable.LockSession.Set(); }
 
             // The step count sent equals the number of grid rows, so every row is stored.
-            curIf = grdProgram.Rows.Count;
+            iStepCount = grdProgram.Rows.Count;
             int result = 0;
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                result = IteVirtualLayerClass.ItePow_SetListStep(FiHardwareAddr, curIf.ToString());
+                result = IteVirtualLayerClass.ItePow_SetListStep(FiHardwareAddr, iStepCount.ToString());
             }
             catch { return false; }
             finally { GlobalVariable.LockSession.Set(); }
@@ -600,7 +599,7 @@ namespace IT6800A
             // A failed step-count write is reported, but the step data is still sent.
             if (result == 0)
             {
-                updateCommnuicationError();
+                updateCommunicationError();
             }
 
             // The instrument's list steps are numbered from 1, so grid row iLoop - 1 becomes step
@@ -613,22 +612,22 @@ namespace IT6800A
                     // instrument between steps.
                     GlobalVariable.LockSession.WaitOne();
                     //Dataset Volt
-                    String_List = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[1].Value).ToString(CultureInfo.InvariantCulture);
-                    if (IteVirtualLayerClass.ItePow_SetListVolt(FiHardwareAddr, iLoop.ToString(), String_List) == 0)
+                    sValue = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[1].Value).ToString(CultureInfo.InvariantCulture);
+                    if (IteVirtualLayerClass.ItePow_SetListVolt(FiHardwareAddr, iLoop.ToString(), sValue) == 0)
                     {
                         return false;
                     }
 
                     //Dataset Curr
-                    String_List = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[2].Value).ToString(CultureInfo.InvariantCulture);
-                    if (IteVirtualLayerClass.ItePow_SetListCurr(FiHardwareAddr, iLoop.ToString(), String_List) == 0)
+                    sValue = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[2].Value).ToString(CultureInfo.InvariantCulture);
+                    if (IteVirtualLayerClass.ItePow_SetListCurr(FiHardwareAddr, iLoop.ToString(), sValue) == 0)
                     {
                         return false;
                     }
 
                     //Dataset Time
-                    String_List = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[3].Value).ToString(CultureInfo.InvariantCulture);
-                    if (IteVirtualLayerClass.ItePow_SetListDelay(FiHardwareAddr, iLoop.ToString(), String_List) == 0)
+                    sValue = Convert.ToDouble(grdProgram.Rows[iLoop - 1].Cells[3].Value).ToString(CultureInfo.InvariantCulture);
+                    if (IteVirtualLayerClass.ItePow_SetListDelay(FiHardwareAddr, iLoop.ToString(), sValue) == 0)
                     {
                         return false;
                     }
@@ -658,7 +657,7 @@ namespace IT6800A
             return true;
         }
 
-        void updateCommnuicationError()
+        void updateCommunicationError()
         {
             MessageBox.Show(FlanguageList["CommunicationError"]);
         }
@@ -930,8 +929,8 @@ namespace IT6800A
 
                 if (InvokeRequired)
                 {
-                    UpdateMeterValue vUpdateProgramStopThread = new UpdateMeterValue(updateGongStopThread);
-                    Invoke(vUpdateProgramStopThread);
+                    UpdateMeterValue vUpdateGoNGStopThread = new UpdateMeterValue(updateGongStopThread);
+                    Invoke(vUpdateGoNGStopThread);
                 }
             }
             catch { }
