@@ -25,8 +25,6 @@ namespace IT6800A
                 Byte[] cReadData = new Byte[255];
                 string sReadData;
                 string sOperEvent;
-                Byte iOperEvent;
-                Boolean bCheck;
 
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "OUTP?", cReadData) == 1)
                 {
@@ -49,12 +47,10 @@ namespace IT6800A
                     if (sOperEvent != "")
                     {
                         FcMeasureData.iOperEvent = Convert.ToUInt16(sOperEvent);
-                        iOperEvent = (byte)FcMeasureData.iOperEvent;
                         // When the bit with weight 4 is clear, the form switches to the
                         // program-running state: the Run button shows Stop, and the PC-sequence
                         // option is unchecked.
-                        bCheck = ((iOperEvent & 4) == 0);
-                        if (bCheck)
+                        if ((FcMeasureData.iOperEvent & 4) == 0)
                         {
                             btnProgramRun.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
                             btnProgramRun.Text = FlanguageList["Stop"];
@@ -565,7 +561,7 @@ namespace IT6800A
             }
         }
 
-        private void SetKonbVoltageValue(double fvalue)
+        private void SetKnobVoltageValue(double fvalue)
         {            
             FbFirstRun = true;
             String sTemp = "";
@@ -592,7 +588,7 @@ namespace IT6800A
                 // The small offset lets a position stored just below a decimal step survive
                 // truncation. For example, 5.0999999 + 0.00001 truncates to 5.100 and not 5.099.
                 // The flag is cleared first so that only one key-driven change is sent.
-                SetKonbVoltageValue(knobSetVValue.Position + 0.00001);
+                SetKnobVoltageValue(knobSetVValue.Position + 0.00001);
             }
         }
 
@@ -602,7 +598,7 @@ namespace IT6800A
                 return;
             // Programmatic knob moves, such as a hotkey applying a value, set FbFirstRun so they
             // do not send a second write.
-            SetKonbVoltageValue(knobSetVValue.Position);
+            SetKnobVoltageValue(knobSetVValue.Position);
         }
 
         /// <summary>
@@ -613,7 +609,7 @@ namespace IT6800A
             FbKeyChangePosition = true;
         }
 
-        private void SetKonbCurrentValue(double fvalue)
+        private void SetKnobCurrentValue(double fvalue)
         {            
             // This follows the same pattern as the voltage setter, with 4 decimals: 1.23456 is
             // sent as "CURR 1.2345".
@@ -637,7 +633,7 @@ namespace IT6800A
             if (FbKeyChangePosition)
             {
                 FbKeyChangePosition = false;
-                SetKonbCurrentValue(knobSetAValue.Position + 0.00001);
+                SetKnobCurrentValue(knobSetAValue.Position + 0.00001);
             }
         }
 
@@ -645,7 +641,7 @@ namespace IT6800A
         {
             if (FbFirstRun)
                 return;
-            SetKonbCurrentValue(knobSetAValue.Position);
+            SetKnobCurrentValue(knobSetAValue.Position);
         }
 
         private void knobSetAValue_OnKeyDown(object sender, AxisAnalogLibrary.IiKnobXEvents_OnKeyDownEvent e)
@@ -1081,8 +1077,8 @@ namespace IT6800A
         {
             // This detaches the mode-change handler when the combo loses focus, so it runs only
             // while that cell is being edited.
-            ComboBox datGridTextBox = sender as ComboBox;
-            datGridTextBox.SelectedIndexChanged -= new EventHandler(ScanTypeComboBox_SelectedIndexChanged);
+            ComboBox combox = sender as ComboBox;
+            combox.SelectedIndexChanged -= new EventHandler(ScanTypeComboBox_SelectedIndexChanged);
         }
         /// <summary>
         /// Only column 2 is checked, against the limits for the mode in column 1. The other columns
